@@ -1,0 +1,180 @@
+namespace Pumpsim
+{
+    using System;
+    using System.Linq;
+    using System.Windows.Forms;
+
+    using VentsimObjects;
+
+    using VuiUtils;
+
+    /// <summary>
+    /// The preset aquifer form.
+    /// </summary>
+    public partial class PresetAquifer : VentsimEditDialog
+    {
+        /// <summary>
+        /// Initialises a new instance of the <see cref="PresetAquifer"/> class.
+        /// </summary>
+        public PresetAquifer()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Initialises a new instance of the <see cref="PresetAquifer"/> class.
+        /// </summary>
+        /// <param name="toolkit">The toolkit.</param>
+        public PresetAquifer(IVentsimToolkit toolkit)
+        {
+            // The toolkit is assigned before InitializeComponent, unlike the other dialogs that
+            // call Initialise afterwards.
+            this.Toolkit = toolkit;
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Initialises a new instance of the <see cref="PresetAquifer"/> class.
+        /// </summary>
+        /// <param name="toolkit">The toolkit.</param>
+        /// <param name="selectedEditAquifer">Aquifer showing presets for.</param>
+        public PresetAquifer(IVentsimToolkit toolkit, WaterSource selectedEditAquifer = null)
+        {
+            this.Toolkit = toolkit;
+            InitializeComponent();
+
+            // Given an aquifer, the form binds to it directly. Without one, only the preset list
+            // is filled.
+            if (selectedEditAquifer != null)
+            {
+                this.SelectedObject = selectedEditAquifer;
+                this.FormDataBind();
+            }
+            else
+            {
+                this.BindPresetList();
+            }
+        }
+
+        /// <summary>
+        /// Gets the Aquifer under Edit.
+        /// </summary>
+        public WaterSource SelectedAquifer => this.Toolkit.Model.Aquifers.Aquifers[(int)this.lbxPresetList.SelectedValue];
+
+        /// <summary>
+        /// On selection changed.
+        /// </summary>
+        /// <param name="sender">The sender.</param>
+        /// <param name="e">The event arguments.</param>
+        private void OnSelectionChanged(object sender, EventArgs e)
+        {
+            this.ApplyAndRefresh();
+        }
+
+        /// <summary>
+        /// find and return selected Aquifer.
+        /// </summary>
+        /// <returns>Selected Aquifer.</returns>
+        private WaterSource GetSelectedAquifer()
+        {
+            int idx = this.PresetListIndex;
+            // The preset list position is used directly as the index into the model's aquifer
+            // list.
+            return this.Toolkit.Model.Aquifers.Aquifers[idx];
+        }
+
+        /// <summary>
+        /// Draw graphs.
+        /// </summary>
+        public void DrawGraph()
+        {
+            var aquifer = this.SelectedObject;
+            // Plot parameters are converted into display units before plotting.
+            var rawBriefPlotParams = aquifer.TransWithNode<object>();
+
+            // The curve is drawn straight into the graph control's window handle, which is
+            // narrowed to a 32-bit integer.
+            this.Toolkit.Model.BriefPlot(
+                RawUnits.ConvertPlotParameters(this.Toolkit.Model, rawBriefPlotParams),
+                this.rgbxGraph.Handle.ToInt32(),
+                false,
+                false);
+        }
+
+        /// <summary>
+        /// On Cell Validation.
+        /// </summary>
+        /// <param name="sender">Object that sent action.</param>
+        /// <param name="e">Validation arguments.</param>
+        private void OnCellValidation(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            // Negative row indexes come from header cells and are ignored.
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
+
+            var preset = this.SelectedObject as WaterSource;
+
+            if (preset == null)
+            {
+                return;
+            }
+
+            // Grid row i edits curve point i, so the rows must stay in the same order as the
+            // curves.
+            var curve = preset.Curves[e.RowIndex];
+
+            if (e.ColumnIndex == this.clmX.Index)
+            {
+                // The X value is read from the current cell's row, not from e.RowIndex.
+                curve.X = this.GetXValue();
+            }
+            else
+            {
+                // Every column other than X is written to Y after unit conversion.
+                curve.Y = this.dgvStats[e.ColumnIndex, e.RowIndex].UnitValue<double>();
+            }
+        }
+
+        /// <summary>
+        /// On cell Edit change.
+        /// </summary>
+        /// <param name="sender">Object that sent action.</param>
+        /// <param name="e">Occurence Arguments.</param>
+        private void OnCellEnter(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.ColumnIndex == this.clmUnit.Index)
+            {
+                this.EditUnitCell(e.RowIndex);
+            }
+        }
+
+        /// <summary>
+        /// On park button clicked.
+        /// </summary>
+        /// <param name="sender">Object that sent action.</param>
+        /// <param name="e">Click Arguments.</param>
+        private void OnParkClick(object sender, EventArgs e)
+        {
+            int r = this.dgvStats.CurrentCell.RowIndex;
+            // The unit column's converted value is copied into the current cell.
+            this.dgvStats.CurrentCell.Value = this.dgvStats[this.clmUnit.Index, this.dgvStats.CurrentCell.RowIndex]
+                                                  .UnitValue<double>();
+            // The cursor moves down the unit column unless it is already on the last row.
+            if (r + 1 < this.dgvStats.RowCount)
+            {
+                this.dgvStats.CurrentCell = this.dgvStats[this.clmUnit.Index, r + 1];
+            }
+        }
+
+        /// <summary>
+        /// Get X-axis units.
+        /// </summary>
+        /// <returns>X Double for unit conversions.</returns>
+        private double GetXValue()
+        {
+            return (double)this.dgvStats[this.clmX.Index, this.dgvStats.CurrentCell.RowIndex].Value;
+        }
+    }
+}

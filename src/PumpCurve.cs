@@ -1,0 +1,126 @@
+using DevExpress.Utils.Menu;
+using DevExpress.XtraCharts;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using System;
+using System.Windows.Forms;
+
+using VuiUtils;
+
+using VentsimObjects;
+
+namespace Pumpsim
+{
+    /// <summary>
+    /// This form shows graphs of power and efficiency against flow rate.
+    /// We need it as a separated form because although we may be editing pipes,
+    /// we also have the option of showing the pump graphs for the pump selected in the
+    /// accessories dialog.
+    /// </summary>
+    public partial class PumpCurve : VentsimForm
+    {
+        /// <summary>
+        /// Parameterless constructor kept in only to stop the designer from
+        /// complaining.
+        /// </summary>
+        public PumpCurve()
+            : base()
+        {
+            // This constructor leaves the form without a toolkit, so it cannot plot anything on
+            // its own.
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The parameter constructor, which takes an IVentsimToolkit pointer as its
+        /// input object.
+        /// </summary>
+        /// <param name="toolkit">VS toolkit pointer</param>
+        public PumpCurve(IVentsimToolkit toolkit) : base(toolkit)
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Change pump being plotted
+        /// </summary>
+        /// <param name="selectedPump">Newly selected pump</param>
+        public void SetPump(Pump selectedPump)
+        {
+        }
+
+        /// <summary>
+        /// Change pump preset
+        /// </summary>
+        /// <param name="pumpPreset"></param>
+        public void SetPumpPreset(PumpPreset pumpPreset)
+        {
+        }
+
+        /// <summary>
+        /// Force the Curves Window to close.
+        /// </summary>
+        public void ForceClose()
+        {
+        }
+
+        /// <summary>
+        /// Closing event handler
+        /// </summary>
+        private void PumpCurve_FormClosing(object sender, FormClosingEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Chart menu event handler
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void ChartMenu_Popup(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Visibility of the graph form
+        /// </summary>
+        internal bool GraphVisible
+        {
+            // This reads and sets the base form's Visible directly, which bypasses any Visible
+            // override in this class.
+            get { return base.Visible; }
+            set { base.Visible = value; }
+        }
+
+        /// <summary>
+        /// Chart menu item click event handler
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void ChartMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            // Managed designer components are released only on an explicit dispose, and
+            // base.Dispose then handles the form itself.
+            if (disposing)
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose(disposing);
+        }
+        /// <summary>
+        /// Clear the graph
+        /// </summary>
+        private void ClearGraph()
+        {
+        }
+    }
+}

@@ -1,0 +1,395 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using VentsimObjects;
+
+namespace Pumpsim;
+
+public partial class TankDiagram : UserControl
+{   
+
+    readonly List<TankLabel> overlayLabels;
+    List<PointF> outlinePoints;
+    readonly List<TankLabel> volumeLabels;
+    int diagramWidth, diagramHeight, marginLeft, marginTop;
+
+    /// <summary>
+    /// Fixed label objects reused across layouts; layout code only moves them between lists and
+    /// repositions them.
+    /// </summary>
+    readonly TankLabel label200, label800, label2000, label8000, label20000, blankLabel, label1_8, label4, label12, label50;
+    TankSize tankShape;
+    TankSize previousTankShape;
+
+    readonly bool useImperialUnits;
+
+    float pumpingLevel;
+    string diagramTitle;
+    bool compactLabels;
+
+    readonly Pen outlinePen, leaderPen;
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && components != null)
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+
+    [Browsable(true)]
+    public float FontFactor { set; get; }
+
+    public TankDiagram()
+    {
+        InitializeComponent();
+
+        volumeLabels = new List<TankLabel>();
+        overlayLabels = new List<TankLabel>();
+
+        // Empty-text label; DrawViewTank stops at the first label with empty text, so its place in
+        // a list ends drawing there.
+        TankLabel label = new TankLabel();
+        label.Anchor = new Point(42, 42);
+        label.Text = "";
+        label.Position = new Point(58, 54);
+        blankLabel = label;
+
+        TankLabel label2 = new TankLabel();
+        label2.Anchor = new Point(0, 0);
+        label2.Text = "1.8m³";
+        label2.Position = new Point(58, 54);
+        label1_8 = label2;
+
+        TankLabel label3 = new TankLabel();
+        label3.Anchor = new Point(0, 0);
+        label3.Text = "4m³";
+        label3.Position = new Point(58, 54);
+        label4 = label3;
+
+        TankLabel label4Item = new TankLabel();
+        label4Item.Anchor = new Point(0, 0);
+        label4Item.Text = "12m³";
+        label4Item.Position = new Point(58, 54);
+        label12 = label4Item;
+
+        TankLabel label5 = new TankLabel();
+        label5.Anchor = new Point(0, 0);
+        label5.Text = "50m³";
+        label5.Position = new Point(58, 54);
+        label50 = label5;
+
+        TankLabel label6 = new TankLabel();
+        label6.Anchor = new Point(0, 0);
+        label6.Text = "200m³";
+        label6.Position = new Point(58, 54);
+        label200 = label6;
+
+        TankLabel label7 = new TankLabel();
+        label7.Anchor = new Point(0, 0);
+        label7.Text = "800m³";
+        label7.Position = new Point(58, 54);
+        label800 = label7;
+
+        TankLabel label8 = new TankLabel();
+        label8.Anchor = new Point(0, 0);
+        label8.Text = "2000m³";
+        label8.Position = new Point(58, 54);
+        label2000 = label8;
+
+        TankLabel label9 = new TankLabel();
+        label9.Anchor = new Point(0, 0);
+        label9.Text = "8000m³";
+        label9.Position = new Point(58, 54);
+        label8000 = label9;
+
+        TankLabel label10 = new TankLabel();
+        label10.Anchor = new Point(0, 0);
+        label10.Text = "20000m³";
+        label10.Position = new Point(58, 54);
+        label20000 = label10;
+        tankShape = TankSize.MaximumTall;
+        useImperialUnits = false;
+        diagramTitle = "Physically Scaled Diagram";
+        outlinePen = new Pen(Color.Transparent, 3f)
+        {
+            CustomStartCap = new AdjustableArrowCap(15f, 30f, true)
+        };
+        leaderPen = new Pen(Color.Transparent, 1f);
+        FontFactor = 1f;
+        // tankShape already holds MaximumTall, so this call returns early and the outline is first
+        // built on the first Resize.
+        SetTankDamShape(TankSize.MaximumTall);
+        // Layout depends on the control size, so outline and label positions are rebuilt on every
+        // resize.
+        Resize += (sender, e) => UpdateLayout();
+        Paint += TankDiagram_Paint;
+        Load += TankDiagram_Load;
+    }
+
+    public void SetTankDamShape(TankSize setShape)
+    {
+        // Same shape means no rebuild, so the anchors below are only reset on an actual change.
+        if (tankShape == setShape)
+        {
+            return;
+        }
+        tankShape = setShape;
+        CalculateOutline();
+        // Anchors are placed relative to the freshly computed width and top margin, so
+        // CalculateOutline must run first.
+        label20000.Anchor = new Point(diagramWidth - 10, marginTop + 10);
+        label8000.Anchor = new Point(diagramWidth - 10, marginTop + 10);
+        label2000.Anchor = new Point(diagramWidth - 10, marginTop + 10);
+        label800.Anchor = new Point(diagramWidth - 10, marginTop + 10);
+        label200.Anchor = new Point(diagramWidth - 10, marginTop + 10);
+        label50.Anchor = new Point(diagramWidth - 10, marginTop + 10);
+        label12.Anchor = new Point(diagramWidth - 10, marginTop + 10);
+        label4.Anchor = new Point(diagramWidth - 10, marginTop + 10);
+        label1_8.Anchor = new Point(diagramWidth - 10, marginTop + 10);
+    }
+
+    void TankDiagram_Load(object sender, EventArgs e)
+    {
+        // Pump display is set half a second after load on a thread-pool continuation, not on the
+        // UI thread.
+        Task.Delay(500).ContinueWith(delegate
+        {
+            VentsimInterface.SetPumpDisplay();
+        });
+    }
+
+    void UpdateLayout()
+    {
+        CalculateOutline();
+        PositionLabels();
+    }
+
+    void CalculateOutline()
+    {
+        // Two pixels less than the control so the 3px outline stays inside the visible area.
+        diagramWidth = base.Size.Width - 2;
+        diagramHeight = base.Size.Height - 2;
+        marginLeft = 10;
+        marginTop = 8;
+        switch (tankShape)
+        {
+            // Tall layout: left side, top edge, then a 30px diagonal down to the right, where the
+            // pen's start cap draws the arrow at the first point.
+            case TankSize.MaximumTall:
+                outlinePoints = new List<PointF>
+                {
+                    new PointF((float)marginLeft, (float)(diagramHeight - marginTop)),
+                    new PointF((float)marginLeft, (float)marginTop),
+                    new PointF((float)(diagramWidth - 10 - 30), (float)marginTop),
+                    new PointF((float)(diagramWidth - 10), (float)(marginTop + 30))
+                };
+                // Order here is the drawing order; the blank label sits in the overlay list, so
+                // drawing of volume labels is never cut short.
+                volumeLabels.Clear();
+                volumeLabels.Add(label20000);
+                volumeLabels.Add(label8000);
+                volumeLabels.Add(label2000);
+                volumeLabels.Add(label800);
+                volumeLabels.Add(label200);
+                volumeLabels.Add(label50);
+                volumeLabels.Add(label12);
+                volumeLabels.Add(label4);
+                volumeLabels.Add(label1_8);
+                overlayLabels.Clear();
+                overlayLabels.Add(blankLabel);
+                return;
+            // Wide layout: left side and full top edge, no diagonal.
+            case TankSize.MaximumWide:
+                outlinePoints = new List<PointF>
+                {
+                    new PointF((float)marginLeft, (float)(diagramHeight - marginTop)),
+                    new PointF((float)marginLeft, (float)marginTop),
+                    new PointF((float)(diagramWidth - 10), (float)marginTop)
+                };
+                volumeLabels.Clear();
+                volumeLabels.Add(label1_8);
+                volumeLabels.Add(label200);
+                volumeLabels.Add(label50);
+                volumeLabels.Add(label12);
+                volumeLabels.Add(label4);
+                volumeLabels.Add(label8000);
+                volumeLabels.Add(label800);
+                volumeLabels.Add(label2000);
+                volumeLabels.Add(label20000);
+                // Blank label last, so all nine volume labels are drawn before DrawViewTank stops
+                // at it.
+                volumeLabels.Add(blankLabel);
+                overlayLabels.Clear();
+                return;
+            default:
+                return;
+        }
+    }
+
+    void PositionLabels()
+    {
+        try
+        {
+            // Usable width inside the margins; num3 keeps 30px clear for the tall layout's
+            // diagonal.
+            int num = diagramWidth - 10 - marginLeft;
+            int num2 = diagramHeight - 10 - (marginTop + 18);
+            int num3 = num - 30;
+            if (volumeLabels.Count > 0) { 
+                for (int num4 = 0; num4 < volumeLabels.Count; num4++)
+                {
+                        // Every volume label ends up at the same position, derived from label1_8's
+                        // current position, which Paint shifts by 10px on each repaint.
+                        volumeLabels[num4].Position = new Point(num3 + 28 - label1_8.Position.X, num2 - 0 - label1_8.Position.Y);
+                        volumeLabels[num4].Anchor = new Point(10 + marginLeft - volumeLabels[num4].Position.X - 10, 32 + marginTop - volumeLabels[num4].Position.Y);
+                    }
+                
+            } else { 
+                // Only reached when no volume labels are set, which CalculateOutline never leaves
+                // for a known shape.
+                blankLabel.Position = new Point(num3 + 28 - blankLabel.Position.X, num2 + 0 - blankLabel.Position.Y);
+                blankLabel.Anchor = new Point(10 + marginLeft - blankLabel.Position.X - 10, 32 + marginTop - blankLabel.Position.Y);
+            }
+            // Title is only rewritten when a pumping level is set, and only in imperial mode; the
+            // RL value is appended on each call.
+            if (pumpingLevel > 0f)
+            {
+                this.diagramTitle = ((this.useImperialUnits ? (this.diagramTitle.Replace("Pumping Level (m)", "Pumping Level (ft)").Replace("Pipe Length", "Pipe Length") + "(" + VentsimInterface.RLForDumpSiteFT().Value.ToString() + ")") : this.diagramTitle));
+            }
+        }
+        catch (Exception ex)
+        {
+            
+        }
+    }
+
+    void TankDiagram_Paint(object sender, PaintEventArgs e)
+    {
+        try
+        {
+            Graphics graphics = e.Graphics;
+            // Clears a 60x20 strip at the top right before the labels and outline are drawn.
+            graphics.FillRectangle(new SolidBrush(Color.White), new Rectangle(diagramWidth - 60, 0, 60, 20));
+            switch (tankShape)
+            {
+                case TankSize.MaximumTall:
+
+                    // Labels first, then the outline over them, then the overlay on top.
+                    DrawViewTank(graphics, volumeLabels, leaderPen, 90, true);
+                    graphics.DrawLines(outlinePen, outlinePoints.ToArray());
+                    if (overlayLabels.Count > 0)
+                    {
+                        DrawViewTank(graphics, overlayLabels, leaderPen, 90, true);
+                    }
+                    // Shifts label1_8 by 10px each paint; PositionLabels reads that shifted value
+                    // on the next resize.
+                    this.label1_8.Position = new Point(this.label1_8.Position.X + 10, this.label1_8.Position.Y + 10);
+                    if (this.pumpingLevel > 0f)
+                    {
+                        // FontFactor is truncated to int before scaling, so a factor below 1 gives
+                        // a zero-size font and the throw is swallowed below.
+                        Font font = new Font("Century Gothic", (float)(5 * (int)this.FontFactor), FontStyle.Bold, GraphicsUnit.Pixel);
+                        graphics.DrawString(this.diagramTitle, font, new SolidBrush(Color.Black), new RectangleF(4f, 10f, (float)(this.diagramWidth - 6), (float)(this.diagramHeight - 20)), new StringFormat()
+                        {
+                            Alignment = StringAlignment.Center
+                        });
+                    }
+                    Font font2 = new Font("Century Gothic", (float)(6 * (int)this.FontFactor), FontStyle.Bold, GraphicsUnit.Pixel);
+                    // Shape name is drawn near the bottom edge, centred across the control width.
+                    graphics.DrawString(this.tankShape.ToString(), font2, new SolidBrush(Color.Black), new RectangleF(4f, base.Size.Height - 22, base.Size.Width - 6, base.Size.Height - 20), new StringFormat()
+                    {
+                        Alignment = StringAlignment.Center
+                    });
+                    return;
+                case TankSize.MaximumWide:
+
+                    DrawViewTank(graphics, volumeLabels, leaderPen, 90, true);
+                    graphics.DrawLines(outlinePen, outlinePoints.ToArray());
+                    if (overlayLabels.Count > 0)
+                    {
+                        DrawViewTank(graphics, overlayLabels, leaderPen, 90, true);
+                    }
+                    this.label1_8.Position = new Point(this.label1_8.Position.X + 10, this.label1_8.Position.Y + 10);
+                    if (this.pumpingLevel > 0f)
+                    {
+                        Font font3 = new Font("Century Gothic", (float)(5 * (int)this.FontFactor), FontStyle.Bold, GraphicsUnit.Pixel);
+                        graphics.DrawString(this.diagramTitle, font3, new SolidBrush(Color.Black), new RectangleF(4f, 10f, (float)(this.diagramWidth - 6), (float)(this.diagramHeight - 20)), new StringFormat()
+                        {
+                            Alignment = StringAlignment.Center
+                        });
+                    }
+                    Font font4 = new Font("Century Gothic", (float)(6 * (int)this.FontFactor), FontStyle.Bold, GraphicsUnit.Pixel);
+                    graphics.DrawString(this.tankShape.ToString(), font4, new SolidBrush(Color.Black), new RectangleF(4f, base.Size.Height - 22, base.Size.Width - 6, base.Size.Height - 20), new StringFormat()
+                    {
+                        Alignment = StringAlignment.Center
+                    });
+                    break;
+                default:
+                    return;
+            }
+        }
+        catch (Exception ex)
+        {
+
+        }
+    }
+
+    /// <summary>
+    /// Draws each label's text rotated 90 degrees on a white patch and, unless compactLabels, a
+    /// leader line; stops at the first label with empty text.
+    /// </summary>
+    void DrawViewTank(Graphics graphics, List<TankLabel> labels, Pen pen, int offset, bool alignStart = false)
+    {
+        try { 
+            foreach (TankLabel label in labels)
+            {
+                if (label.Text == "")
+                {
+                    return;
+                }
+                Font font = new Font("Century Gothic", (float)(6 * (int)this.FontFactor), FontStyle.Bold, GraphicsUnit.Pixel);
+                SizeF sizeF = graphics.MeasureString(label.Text, font);
+
+                // The patch uses the text height as width and text width as height, matching the
+                // rotated text.
+                graphics.FillRectangle(new SolidBrush(Color.White), new RectangleF((int)label.Position.X, this.compactLabels ? ((int)label.Position.Y) : ((int)label.Position.Y - sizeF.Width + (float)(2 * offset)), (float)sizeF.Height, (float)sizeF.Width));
+                GraphicsState gstate = graphics.Save();
+                // After translating by X and rotating 90 degrees, the label's Y becomes the
+                // distance along the text direction, which is why it is passed as the x
+                // coordinate.
+                graphics.TranslateTransform((float)(label.Position.X + (int)(sizeF.Height / 2f) + offset), 0f);
+                graphics.RotateTransform(90f);
+                graphics.DrawString(label.Text, font, new SolidBrush(Color.Black), (float)label.Position.Y, 0f);
+                // Restores the transform so the next label and the leader line use untransformed
+                // coordinates.
+                graphics.Restore(gstate);
+                if (!this.compactLabels)
+                {
+                    // With alignStart the leader runs vertically for offset pixels up to the
+                    // label; otherwise horizontally from offset pixels to the left.
+                    graphics.DrawLine(pen, alignStart ? ((float)label.Position.X) : ((float)(label.Position.X - offset)), alignStart ? ((float)(label.Position.Y - offset)) : ((float)label.Position.Y), alignStart ? ((float)label.Position.X) : ((float)label.Position.X - offset), (float)label.Position.Y);
+                }
+            }
+        }
+        catch (Exception ex)
+        {
+        }   
+    }
+
+    public void Redraw()
+    {
+        base.Refresh();
+    }
+
+    void RefreshDiagram(object sender, EventArgs e)
+    {
+        base.Refresh();
+    }
+}
