@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using VuiUtils;
 
@@ -93,4 +94,24 @@ These figures match the differences between peaks and valleys in SP curves shown
         btnViewResults.Click += BtnViewResults_Click;
     }
     private string assemblyLocation;
+
+    /// <summary>
+    /// The file name of the example model that ships beside the program.
+    /// </summary>
+    public const string ExampleModelFileName = "ExampleModel.xml";
+
+    private void btnCreateNew_Click(object sender, EventArgs e)
+    {
+        CreateNewModel?.Invoke();
+    }
+
+    private void btnOpen_Click(object sender, EventArgs e)
+    {
+        OpenExistingModel?.Invoke();
+    }
+
+    private void BtnViewResults_Click(object sender, EventArgs e)
+    {
+        OpenExampleModel?.Invoke(Path.Combine(Path.GetDirectoryName(assemblyLocation), ExampleModelFileName));
+    }
 }

@@ -1,0 +1,30 @@
+// Stand-in for enums of the host's data model (VentsimObjects).
+namespace VentsimObjects;
+
+/// <summary>
+/// The shapes the tank diagram draws.
+/// </summary>
+public enum TankSize
+{
+    MaximumTall,
+    MaximumWide,
+}
+
+/// <summary>
+/// How a fixed flow's density is taken.
+/// </summary>
+public enum FixFlowDensityType
+{
+    Fixed,
+    Natural,
+}
+
+/// <summary>
+/// The kinds of object that have presets.
+/// </summary>
+public enum PresetType
+{
+    Pump,
+    DemandDevice,
+    Valve,
+}

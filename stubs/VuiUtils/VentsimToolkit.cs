@@ -1,0 +1,48 @@
+// Stand-in for the host application's toolkit: holds the model (read from one XML file) and the
+// selection that the host main window's list sets.
+using System.Collections.Generic;
+using VentsimObjects;
+
+namespace VuiUtils;
+
+/// <summary>
+/// The host's toolkit: the open model and the ids of the selected objects.
+/// </summary>
+public partial class VentsimToolkit : IVentsimToolkit
+{
+    /// <summary>
+    /// Gets the open model; null until one is created or loaded.
+    /// </summary>
+    public VentsimModel Model { get; private set; }
+
+    /// <summary>
+    /// Gets the path the model was loaded from; null for a new model.
+    /// </summary>
+    public string ModelPath { get; private set; }
+
+    /// <summary>
+    /// Gets the ids of the selected objects.
+    /// </summary>
+    public List<int> Selection { get; } = new();
+
+    /// <summary>
+    /// Starts a new, empty model.
+    /// </summary>
+    public void NewModel()
+    {
+        this.Model = new VentsimModel();
+        this.ModelPath = null;
+        this.Selection.Clear();
+    }
+
+    /// <summary>
+    /// Loads the model from a file.
+    /// </summary>
+    /// <param name="path">The model file.</param>
+    public void LoadModel(string path)
+    {
+        this.Model = VentsimModel.Load(path);
+        this.ModelPath = path;
+        this.Selection.Clear();
+    }
+}

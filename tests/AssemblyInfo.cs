@@ -1,0 +1,4 @@
+using Xunit;
+
+// Windows created in parallel crash Mono's toolkit.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
