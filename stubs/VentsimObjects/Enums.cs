@@ -28,3 +28,24 @@ public enum PresetType
     DemandDevice,
     Valve,
 }
+
+/// <summary>
+/// The kinds of pump.
+/// </summary>
+public enum PumpType
+{
+    Exhaust,
+    Booster,
+    Submersible,
+}
+
+/// <summary>
+/// The makers of pumps.
+/// </summary>
+public enum PumpManufacturer
+{
+    Unspecified,
+    Northfield,
+    Westbrook,
+    Eastgate,
+}

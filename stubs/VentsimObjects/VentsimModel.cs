@@ -20,6 +20,11 @@ public partial class VentsimModel
     public List<Pump> Pumps { get; set; } = new();
 
     /// <summary>
+    /// Gets the pump presets.
+    /// </summary>
+    public List<PumpPreset> PumpPresets { get; set; } = new();
+
+    /// <summary>
     /// Reads a model file.
     /// </summary>
     /// <param name="path">The file.</param>
