@@ -12,7 +12,7 @@ namespace Main.tools;
 /// <summary>
 /// The host's main window.
 /// </summary>
-public partial class MainForm : Form
+public partial class MainForm : Form, IVentsimApp
 {
     private readonly MenuStrip menu = new();
     private readonly ToolStripMenuItem windowsMenu = new("Windows");
@@ -66,6 +66,28 @@ public partial class MainForm : Form
     public string StatusText
     {
         set => this.statusLabel.Text = value;
+    }
+
+    /// <summary>
+    /// Gets the window that lists the model's objects: this one.
+    /// </summary>
+    public Form ProjectDockForm => this;
+
+    /// <summary>
+    /// Handles a key pressed in a window; the stand-in host has no shortcut keys.
+    /// </summary>
+    /// <param name="keyCode">The key.</param>
+    public void Keydown(int keyCode)
+    {
+    }
+
+    /// <summary>
+    /// Lists the model's objects again and redraws.
+    /// </summary>
+    public override void Refresh()
+    {
+        this.RefreshObjects();
+        base.Refresh();
     }
 
     /// <summary>

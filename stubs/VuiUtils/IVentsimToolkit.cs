@@ -12,4 +12,9 @@ public partial interface IVentsimToolkit
     /// Gets the open model.
     /// </summary>
     VentsimModel Model { get; }
+
+    /// <summary>
+    /// Gets the host application.
+    /// </summary>
+    IVentsimApp Ventsim { get; }
 }

@@ -1,6 +1,7 @@
 // Stand-in for the host application's toolkit: holds the model (read from one XML file) and the
 // selection that the host main window's list sets.
 using System.Collections.Generic;
+using Main.tools;
 using VentsimObjects;
 
 namespace VuiUtils;
@@ -24,6 +25,11 @@ public partial class VentsimToolkit : IVentsimToolkit
     /// Gets the ids of the selected objects.
     /// </summary>
     public List<int> Selection { get; } = new();
+
+    /// <summary>
+    /// Gets the host application: its main window.
+    /// </summary>
+    public IVentsimApp Ventsim => MainForm.Instance;
 
     /// <summary>
     /// Starts a new, empty model.
