@@ -117,11 +117,11 @@ public partial class TankDiagram : UserControl
         tankShape = TankSize.MaximumTall;
         useImperialUnits = false;
         diagramTitle = "Physically Scaled Diagram";
-        outlinePen = new Pen(Color.Transparent, 3f)
+        outlinePen = new Pen(Color.Black, 3f)
         {
             CustomStartCap = new AdjustableArrowCap(15f, 30f, true)
         };
-        leaderPen = new Pen(Color.Transparent, 1f);
+        leaderPen = new Pen(Color.Black, 1f);
         FontFactor = 1f;
         // tankShape already holds MaximumTall, so this call returns early and the outline is first
         // built on the first Resize.
