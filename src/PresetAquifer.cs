@@ -169,6 +169,45 @@ namespace Pumpsim
         }
 
         /// <summary>
+        /// Gets the position of the chosen aquifer in the preset list.
+        /// </summary>
+        private int PresetListIndex => this.lbxPresetList.SelectedIndex;
+
+        /// <summary>
+        /// Binds the aquifer chosen in the preset list, if any, else the given one: its curve
+        /// points into the grid, and its graph.
+        /// </summary>
+        protected override void FormDataBind()
+        {
+            if (this.PresetListIndex >= 0)
+            {
+                this.SelectedObject = this.GetSelectedAquifer();
+            }
+
+            this.dgvStats.DataSource = ((WaterSource)this.SelectedObject).Curves;
+            this.DrawGraph();
+        }
+
+        /// <summary>
+        /// Fills the preset list with the model's aquifers; each item's value is its index.
+        /// </summary>
+        private void BindPresetList()
+        {
+            this.lbxPresetList.DataSource = this.Toolkit.Model.Aquifers.Aquifers.Select((a, i) => new { a.Name, Index = i }).ToList();
+        }
+
+        /// <summary>
+        /// Puts the row's level, in display units, into its unit cell.
+        /// </summary>
+        /// <param name="rowIndex">The row.</param>
+        private void EditUnitCell(int rowIndex)
+        {
+            var cell = this.dgvStats[this.clmUnit.Index, rowIndex];
+            cell.Tag = RawUnits.LengthFactor(this.Toolkit.Model);
+            cell.Value = ((WaterSource)this.SelectedObject).Curves[rowIndex].Y * (double)cell.Tag;
+        }
+
+        /// <summary>
         /// Get X-axis units.
         /// </summary>
         /// <returns>X Double for unit conversions.</returns>

@@ -65,5 +65,6 @@ internal static class Program
     internal static void AddWindows(MainForm mainForm, VentsimToolkit toolkit)
     {
         mainForm.AddWindow("Tank diagram", () => new Form { Text = "Tank diagram", Width = 500, Height = 600, Controls = { new TankDiagram { Dock = DockStyle.Fill } } }.Show());
+        mainForm.AddWindow("Aquifer presets", () => new PresetAquifer(toolkit, toolkit.Selection.Count > 0 ? toolkit.Model.Find(toolkit.Selection[0]) as VentsimObjects.WaterSource : null).ShowDialog(mainForm));
     }
 }
