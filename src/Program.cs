@@ -65,5 +65,14 @@ internal static class Program
     internal static void AddWindows(MainForm mainForm, VentsimToolkit toolkit)
     {
         mainForm.AddWindow("Tank diagram", () => new Form { Text = "Tank diagram", Width = 500, Height = 600, Controls = { new TankDiagram { Dock = DockStyle.Fill } } }.Show());
+        mainForm.AddWindow("Recommend pump", () =>
+        {
+            var pump = toolkit.Selection.Count > 0 ? toolkit.Model.Find(toolkit.Selection[0]) as VentsimObjects.Pump : null;
+            using var dialog = new RecommendPump(toolkit, pump?.DutyFlow ?? 0, pump?.DutyHead ?? 0);
+            if (dialog.ShowDialog(mainForm) == DialogResult.OK)
+            {
+                mainForm.StatusText = $"Recommended pump: {dialog.SelectedPump.PumpPreset}";
+            }
+        });
     }
 }

@@ -13,6 +13,13 @@ namespace Pumpsim
     {
         public RecommendedPump SelectedPump { get; private set; } = null;
 
+        private IVentsimToolkit _toolkit;
+
+        /// <summary>
+        /// Gets the rows the grid now shows.
+        /// </summary>
+        private IEnumerable<RecommendedPump> MyDataRows => (IEnumerable<RecommendedPump>)gridView1.GridControl.DataSource;
+
         public RecommendPump()
         {
             InitializeComponent();
@@ -20,6 +27,7 @@ namespace Pumpsim
 
         public RecommendPump(IVentsimToolkit toolkit, float targetFlow, float targetPressure) : this()
         {
+            _toolkit = toolkit;
                 SetFormFields();
             foreach (RecommendedPump pump in MyDataRows)
             {
@@ -155,6 +163,28 @@ namespace Pumpsim
             // first.
             rList.Sort((p1, p2) => p1.Power_kW.CompareTo(p2.Power_kW));
             return rList;
+        }
+
+        /// <summary>
+        /// Lists the pumps that meet the current limits, each with its speed at the typed flow and head.
+        /// </summary>
+        private void SetFormFields()
+        {
+            SetDataSource();
+            foreach (RecommendedPump pump in MyDataRows)
+            {
+                pump.CalculateRpmPercentage(txtFlow.Text.ToFloatSafe(0), txtHead.Text.ToFloatSafe(0));
+            }
+            gridView1.GridControl.Invalidate();
+        }
+
+        /// <summary>
+        /// Shows the preselected pump's row as the only selected row.
+        /// </summary>
+        private void RecommendPump_Shown(object sender, EventArgs e)
+        {
+            gridView1.ClearSelection();
+            gridView1.SelectRow(MyDataRows.ToList().IndexOf(SelectedPump));
         }
     }
 }

@@ -13,6 +13,14 @@ namespace Pumpsim
         public float Percentage { get; set; }
         public float Efficiency { get; set; }
 
+        public float Flow_m3s => PumpPreset.Flow;
+        public float Head_m => PumpPreset.Head;
+        public float Power_kW => PumpPreset.Power;
+
+        public RecommendedPump(PumpPreset preset) : this(preset, new Config(), 1)
+        {
+        }
+
         public RecommendedPump(PumpPreset preset, Config config, int number)
         {
             PumpPreset = preset;
