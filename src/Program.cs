@@ -66,5 +66,14 @@ internal static class Program
     {
         mainForm.AddWindow("Tank diagram", () => new Form { Text = "Tank diagram", Width = 500, Height = 600, Controls = { new TankDiagram { Dock = DockStyle.Fill } } }.Show());
         mainForm.AddWindow("Aquifer presets", () => new PresetAquifer(toolkit, toolkit.Selection.Count > 0 ? toolkit.Model.Find(toolkit.Selection[0]) as VentsimObjects.WaterSource : null).ShowDialog(mainForm));
+        mainForm.AddWindow("Recommend pump", () =>
+        {
+            var pump = toolkit.Selection.Count > 0 ? toolkit.Model.Find(toolkit.Selection[0]) as VentsimObjects.Pump : null;
+            using var dialog = new RecommendPump(toolkit, pump?.DutyFlow ?? 0, pump?.DutyHead ?? 0);
+            if (dialog.ShowDialog(mainForm) == DialogResult.OK)
+            {
+                mainForm.StatusText = $"Recommended pump: {dialog.SelectedPump.PumpPreset}";
+            }
+        });
     }
 }
