@@ -159,6 +159,16 @@ namespace Pumpsim
         }
 
         /// <summary>
+        /// Redraws the scenario grid when the form is activated.
+        /// </summary>
+        /// <param name="sender">The sender.</param>
+        /// <param name="e">Occurence args.</param>
+        private void CheckDGVForDrawing(object sender, EventArgs e)
+        {
+            this.dgvDynamicEvents.Invalidate();
+        }
+
+        /// <summary>
         /// Binds scenario selection combo boxes.
         /// </summary>
         private void BindScenarios()
@@ -341,7 +351,7 @@ namespace Pumpsim
                     }
                 });
 
-                this.Toolkit.Model.SettingsReporting.SelectedScenarioByConduit = (int)this.cbb_FacilityScenario.SelectedItem;
+                this.Toolkit.Model.SettingsReporting.SelectedScenarioByConduit = (int)this.cbb_ConduitScenario.SelectedItem;
 
                 // The conduit's scenario volume and events are updated only for a non-base
                 // scenario, and this relies on filterForConduit being set.

@@ -65,5 +65,12 @@ internal static class Program
     internal static void AddWindows(MainForm mainForm, VentsimToolkit toolkit)
     {
         mainForm.AddWindow("Tank diagram", () => new Form { Text = "Tank diagram", Width = 500, Height = 600, Controls = { new TankDiagram { Dock = DockStyle.Fill } } }.Show());
+        mainForm.AddWindow("Edit scenarios", () =>
+        {
+            var dialog = new EditScenario(toolkit, toolkit.Model.Conduits.Conduits.Find(c => toolkit.Selection.Contains(c.ID)));
+            toolkit.Model.SettingsReporting.Apply();
+            dialog.DataInitialise(toolkit.Model.SettingsReporting);
+            dialog.Show(mainForm);
+        });
     }
 }

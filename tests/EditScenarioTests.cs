@@ -1,0 +1,91 @@
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Main.tools;
+using Pumpsim;
+using VentsimObjects;
+using VuiUtils;
+using Xunit;
+
+public class EditScenarioTests
+{
+    static T Field<T>(object form, string name, System.Type type = null) =>
+        (T)(type ?? typeof(EditScenario)).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+    // Loads the example model, selects the given objects and opens the dialog from the host's menu.
+    static EditScenario Open(VentsimToolkit toolkit, params int[] selection)
+    {
+        toolkit.LoadModel(Path.Combine(Path.GetDirectoryName(typeof(Welcome).Assembly.Location), Welcome.ExampleModelFileName));
+        var mainForm = new MainForm(toolkit);
+        Program.AddWindows(mainForm, toolkit);
+        toolkit.Selection.AddRange(selection);
+        mainForm.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
+            .First(i => i.Text == "Edit scenarios").PerformClick();
+        return Application.OpenForms.OfType<EditScenario>().Single();
+    }
+
+    static int[] VisibleRows(DataGridView grid) =>
+        grid.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => r.Index).ToArray();
+
+    [Fact]
+    public void ListsTheScenariosAndFiltersToTheCurrentOne()
+    {
+        var toolkit = new VentsimToolkit();
+        var dialog = Open(toolkit);
+        var grid = Field<DataGridView>(dialog, "dgvDynamicEvents");
+        var filtered = Field<CheckBox>(dialog, "chkFiltered");
+        Assert.Equal(
+            new[] { "BASE CASE", "Scenario 0 (Wet season)", "Scenario 1 (Dry season)", "Scenario 2 (Pump failure)" },
+            grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["ScenarioColumn"].Value));
+        Assert.True(grid.Rows[0].Cells["ScenarioColumn"].Style.Font.Italic);
+
+        filtered.Checked = true;
+        Assert.Equal(new[] { 0, 2 }, VisibleRows(grid));
+        filtered.Checked = false;
+        Assert.Equal(new[] { 0, 1, 2, 3 }, VisibleRows(grid));
+
+        var raised = 0;
+        dialog.SelectFilterAction += () => raised++;
+        filtered.Checked = true;
+        Field<Button>(dialog, "btnSelectFilters").PerformClick();
+        Assert.Equal(1, raised);
+        Assert.False(filtered.Checked);
+        Assert.Equal(new[] { 0, 1, 2, 3 }, VisibleRows(grid));
+        dialog.Close();
+        MainForm.Instance.Close();
+    }
+
+    [Fact]
+    public void ReportsTheEntireProjectOrTheSelectedConduit()
+    {
+        var toolkit = new VentsimToolkit();
+        var dialog = Open(toolkit);
+        Field<TabControl>(dialog, "tbcScenarioSelection").SelectedTab = Field<TabPage>(dialog, "tbpReporting");
+        var settings = toolkit.Model.SettingsReporting;
+        Assert.True(Field<RadioButton>(dialog, "rdb_EntireProject").Checked);
+        Assert.True(toolkit.Model.ShowFullProject);
+        Assert.False(settings.SelectedByConduit || settings.SelectedByNode);
+        Assert.StartsWith("Scenario 0 (Wet season)\nTotal flow (L/s): 55", Field<Control>(dialog, "nvmrSummaryGraph1").Text);
+        dialog.Close();
+        MainForm.Instance.Close();
+
+        dialog = Open(toolkit, 1);
+        Field<TabControl>(dialog, "tbcScenarioSelection").SelectedTab = Field<TabPage>(dialog, "tbpReporting");
+        settings = toolkit.Model.SettingsReporting;
+        Assert.True(Field<RadioButton>(dialog, "rdb_Conduit").Checked);
+        Assert.False(toolkit.Model.ShowFullProject);
+        Assert.True(settings.SelectedByConduit && !settings.SelectedByNode);
+        Assert.Equal(0, settings.SelectedScenarioByConduit);
+        Assert.Equal(2, toolkit.Model.Pumps[0].ScenarioVolumeAndEvents.Scenario);
+        Assert.StartsWith("Scenario 0 (Wet season)", Field<Control>(dialog, "nvmrSummaryGraph1").Text);
+
+        var told = 0;
+        toolkit.Model.ButtonDataGraph.DisplayChanged += (s, e) => told++;
+        toolkit.Model.VentsimModelManager.DataGraph.DisplayChanged += (s, e) => told++;
+        Field<Button>(dialog, "btnOK", typeof(VentsimEditDialog)).PerformClick();
+        Assert.False(dialog.Visible);
+        Assert.Equal(2, told);
+        MainForm.Instance.Close();
+    }
+}
