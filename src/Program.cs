@@ -74,6 +74,7 @@ internal static class Program
             {
                 mainForm.StatusText = $"Recommended pump: {dialog.SelectedPump.PumpPreset}";
             }
+        });
         mainForm.AddWindow("Edit scenarios", () =>
         {
             var dialog = new EditScenario(toolkit, toolkit.Model.Conduits.Conduits.Find(c => toolkit.Selection.Contains(c.ID)));
