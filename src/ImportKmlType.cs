@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using SharpKml.Dom;
 using SharpKml.Engine;
@@ -17,38 +18,82 @@ namespace Pumpsim
 	{
 		public ImportKmlType()
 		{
+			this.InitializeComponent();
 		}
 
 		public ImportKmlType(IVentsimToolkit toolkit, string fileName)
 			: base(toolkit)
 		{
+			this.InitializeComponent();
 			this.fileName_ = fileName;
 
 		}
 
+		private string fileName_;
+
 		internal BindingList<ImportKmlFieldType> FieldList { get; set; }
+
+		private IVentsimApp Ventsim => this.Toolkit.Ventsim;
 
 
 		private void ImportKmlType_Load(object sender, EventArgs e)
 		{
+			this.FillFieldList();
+			this.SetupGrid();
 		}
 
 		private void FillFieldList()
 		{
+			this.FieldList = new BindingList<ImportKmlFieldType>(this.GetFieldNames().Select(name => new ImportKmlFieldType { Name = name }).ToList());
 		}
 
 		private void SetupGrid()
 		{
+			this.dataGridView.AutoGenerateColumns = false;
+			this.dataGridView.DataSource = this.FieldList;
 		}
 
+		/// <summary>
+		/// The names of the data fields of the file's placemarks, each once; none when the file cannot be read.
+		/// </summary>
 		private List<string> GetFieldNames()
 		{
-			return null;
+			Kml kml = this.LoadKml();
+			if (kml == null) return new List<string>();
+			return kml.Flatten().OfType<Placemark>().Where(p => p.ExtendedData != null)
+				.SelectMany(p => p.ExtendedData.Data).Select(d => d.Name).Distinct().ToList();
 		}
 
 		private Kml LoadKml()
 		{
-			return null;
+			try
+			{
+				using (var stream = System.IO.File.OpenRead(this.fileName_))
+				{
+					return KmlFile.Load(stream).Root as Kml;
+				}
+			}
+			catch (Exception)
+			{
+				return null;
+			}
+		}
+
+		/// <summary>
+		/// An entry without a name is invalid; the argument is then the name column's header.
+		/// </summary>
+		private bool ValidateEntries(out string argument)
+		{
+			argument = null;
+			foreach (ImportKmlFieldType field in this.FieldList)
+			{
+				if (String.IsNullOrWhiteSpace(field.Name))
+				{
+					argument = this.colName.HeaderText;
+					return false;
+				}
+			}
+			return true;
 		}
 
 
@@ -71,7 +116,7 @@ namespace Pumpsim
 				// the user can correct the field list.
 				if(!ReadKmlFile()) return;
 
-				DialogResult = true;
+				DialogResult = DialogResult.OK;
 
 				// Ventsim or its project dock form may be absent, so the refresh is skipped rather
 				// than throwing.
@@ -82,8 +127,35 @@ namespace Pumpsim
 			}
 		}
 
+		/// <summary>
+		/// Adds a model point for each placemark point of the file, with the values of the imported
+		/// fields; false, with a message, when the file has none.
+		/// </summary>
 		private bool ReadKmlFile()
 		{
+			var points = new List<ModelPoint>();
+			Kml kml = this.LoadKml();
+			int id = this.Toolkit.Model.AllObjects().Select(o => o.ID).DefaultIfEmpty(0).Max();
+			foreach (Placemark placemark in kml?.Flatten().OfType<Placemark>() ?? Enumerable.Empty<Placemark>())
+			{
+				if (!(placemark.Geometry is Point point)) continue;
+				UTM utm = this.ToLocal(point.Coordinate);
+				var modelPoint = new ModelPoint { ID = ++id, Name = placemark.Name, X = utm.Easting, Y = utm.Northing, Z = point.Coordinate.Altitude ?? 0 };
+				foreach (Data data in placemark.ExtendedData?.Data ?? Enumerable.Empty<Data>())
+				{
+					if (this.FieldList.Any(f => f.Import && f.Name == data.Name))
+					{
+						modelPoint.Values.Add(new ModelPointValue { Name = data.Name, Value = data.Value });
+					}
+				}
+				points.Add(modelPoint);
+			}
+			if (points.Count == 0)
+			{
+				VzMessageBox.Show(String.Format("Error: No placemark points could be read from {0}", this.fileName_), "Import KML", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return false;
+			}
+			this.Toolkit.Model.Points.AddRange(points);
 			return true;
 		}
 

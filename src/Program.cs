@@ -65,5 +65,14 @@ internal static class Program
     internal static void AddWindows(MainForm mainForm, VentsimToolkit toolkit)
     {
         mainForm.AddWindow("Tank diagram", () => new Form { Text = "Tank diagram", Width = 500, Height = 600, Controls = { new TankDiagram { Dock = DockStyle.Fill } } }.Show());
+        mainForm.AddWindow("Import KML", () =>
+        {
+            using var dialog = new OpenFileDialog { Filter = "KML files (*.kml)|*.kml" };
+            if (dialog.ShowDialog(mainForm) == DialogResult.OK)
+            {
+                using var import = new ImportKmlType(toolkit, dialog.FileName);
+                import.ShowDialog(mainForm);
+            }
+        });
     }
 }

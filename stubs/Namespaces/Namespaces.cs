@@ -9,4 +9,3 @@ namespace DevExpress.Utils { internal static class NamespaceMarker { } }
 namespace DevExpress.Utils.Menu { internal static class NamespaceMarker { } }
 namespace ceometric.ComputationalGeometry { internal static class NamespaceMarker { } }
 namespace ceometric.VectorGeometry { internal static class NamespaceMarker { } }
-namespace SharpKml.Engine { internal static class NamespaceMarker { } }
