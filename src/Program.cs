@@ -82,5 +82,14 @@ internal static class Program
             dialog.DataInitialise(toolkit.Model.SettingsReporting);
             dialog.Show(mainForm);
         });
+        mainForm.AddWindow("Import KML", () =>
+        {
+            using var dialog = new OpenFileDialog { Filter = "KML files (*.kml)|*.kml" };
+            if (dialog.ShowDialog(mainForm) == DialogResult.OK)
+            {
+                using var import = new ImportKmlType(toolkit, dialog.FileName);
+                import.ShowDialog(mainForm);
+            }
+        });
     }
 }
