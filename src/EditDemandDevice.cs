@@ -2,6 +2,7 @@ namespace Pumpsim
 {
     using System;
     using System.Collections.Generic;
+    using System.Linq;
     using System.Windows.Forms;
 
     using VentsimObjects.PipeSim;
@@ -190,7 +191,7 @@ namespace Pumpsim
 
                 // The form rebinds to the original device, not to the clone, and selections are
                 // then cleared.
-                this.DataInitialise(new List<int> { device.Index }, true);
+                this.DataInitialise(new List<int> { device.ID }, true);
                 this.Toolkit.Model.Selections.Clear();
                 this.ApplyAndRefresh();
             }
@@ -212,7 +213,7 @@ namespace Pumpsim
             // The combo's position is passed as the device index to delete.
             this.Toolkit.Model.DemandDevices.DeleteDevice(presetIndex);
             // After deletion, the selection falls back to device 0.
-            this.DataInitialise(new List<int> { 0 }, true);
+            this.DataInitialise(this.Toolkit.Model.DemandDevices.Select(d => d.ID).Take(1).ToList(), true);
             this.Toolkit.Model.Selections.Clear();
             this.ApplyAndRefresh();
         }

@@ -51,6 +51,17 @@ namespace Pumpsim
             this.Toolkit.Model.Valves.Presets.FirstOrDefault(p => p.Index == this.cbxPreset.SelectedIndex);
 
         /// <summary>
+        /// Gets the numbers of the preset components: the choices of the component column.
+        /// </summary>
+        private object[] ComponentNumbers { get; } = Enumerable.Range(0, ValvePreset.Components.Length).Cast<object>().ToArray();
+
+        /// <summary>
+        /// Gets the preset components, each its number and name, that the component column shows.
+        /// </summary>
+        private System.Collections.IList ComponentList { get; } =
+            ValvePreset.Components.Select((name, number) => new KeyValuePair<int, string>(number, name)).ToList();
+
+        /// <summary>
         /// Setup presets.
         /// </summary>
         protected sealed override void SetupPresetSelectors()
@@ -245,7 +256,7 @@ namespace Pumpsim
             var index = this.cbxPreset.SelectedIndex;
             this.Toolkit.Model.Valves.RemovePreset(index);
             // After removal, the selection falls back to valve 0.
-            this.DataInitialise(new List<int> { 0 }, true);
+            this.DataInitialise(new List<int> { this.Toolkit.Model.Valves[0].ID }, true);
             this.Toolkit.Model.Selections.Clear();
             this.ApplyAndRefresh();
         }
