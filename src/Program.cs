@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Main.tools;
 using Pumpsim.Startup;
@@ -91,5 +92,7 @@ internal static class Program
                 import.ShowDialog(mainForm);
             }
         });
+        mainForm.AddWindow("Edit demand device", () => { var form = new EditDemandDevice(toolkit, mainForm.Handle); form.DataInitialise(toolkit.Selection.ToList()); form.Show(); });
+        mainForm.AddWindow("Edit valve", () => { var form = new EditValve(toolkit, mainForm.Handle); form.DataInitialise(toolkit.Selection.ToList()); form.Show(); });
     }
 }
