@@ -19,6 +19,7 @@ namespace Pumpsim
         public EditTank(IVentsimToolkit toolkit, IntPtr ownerHandle)
             : base(toolkit, ownerHandle)
         {
+            InitializeComponent();
         }
 
         #endregion
@@ -694,6 +695,90 @@ namespace Pumpsim
             SpinEditControl_OffsetY.Value = 0;
             SpinEditControl_OffsetZ.Value = 0;
             SpinEditControl_OffsetX.Value = 0;
+        }
+        #endregion
+        #region Lists, mask and change handlers
+
+        // true while code changes a control that the change handlers would otherwise take as an edit
+        private bool turnOffOverRide;
+
+        // true while ApplyChanges runs
+        private bool m_isApplying;
+
+        /// <summary>
+        /// Fills the pipe style and pipe face lists and the location choices.
+        /// </summary>
+        private void LoadCombos()
+        {
+            comboEdit_Pipestyle.Items.Clear();
+            comboEdit_Pipestyle.Items.AddRange(new object[] { "Solid", "Textured", "Wireframe" });
+            comboEdit_Pipeface.Items.Clear();
+            comboEdit_Pipeface.Items.AddRange(new object[] { 4, 6, 8, 12, 16, 24 });
+            foreach (ComboBox location in new[] { locationMinus1, locationMinus2, locationMinus3 })
+            {
+                location.Items.Clear();
+                location.Items.AddRange(new object[] { "Pillar 1", "Pillar 2", "Pillar 3" });
+            }
+        }
+
+        /// <summary>
+        /// Keeps the user in line: sizes, depths and factors cannot go below zero. Offsets may.
+        /// </summary>
+        private void ApplyMask()
+        {
+            foreach (SpinEditControl spinEdit in new[] { spinEditControl_TankDiameter, spinEditControl_TankLength, spinEditControl_TankHeight, spinEditControl_CutBackDepth, spinEditControl_CutBackWidth, spinEditControl_ThreeFourds, spinEditControl_WaterDepth, spinEditControl_ConeHalfLength, spinEditControl_ConeHalfWidth, spinEditControl_ConeInstanceLength, spinEditControl_ConformanceFactor, spinEditControl_Displacement })
+            {
+                spinEdit.Minimum = 0;
+            }
+        }
+
+        /// <summary>
+        /// Marks the form as having changes not applied, or as clean.
+        /// </summary>
+        private void SetIsDirty(bool dirty)
+        {
+            SelectedObjectIsDirty = dirty;
+        }
+
+        /// <summary>
+        /// Keeps the surface adjust values in the dialog properties for the KML output.
+        /// </summary>
+        private void KMLOutputCheck_Pipesim(decimal x, decimal y, decimal z)
+        {
+            TankDialogProperties.SurfaceAdjustX = x;
+            TankDialogProperties.SurfaceAdjustY = y;
+            TankDialogProperties.SurfaceAdjustZ = z;
+        }
+
+        /// <summary>
+        /// Marks the form dirty when the user changed the control: it has the focus, and neither
+        /// code (turnOffOverRide) nor an apply is changing it.
+        /// </summary>
+        private void MarkDirtyIfUserEdit(object sender)
+        {
+            if (!turnOffOverRide && !m_isApplying && ((Control)sender).ContainsFocus)
+            {
+                SetIsDirty(true);
+            }
+        }
+
+        private void NumControl_Changed(object sender, EventArgs e) => MarkDirtyIfUserEdit(sender);
+
+        private void NumComboControl_Changed(object sender, EventArgs e) => MarkDirtyIfUserEdit(sender);
+
+        private void CheckEdit_Simplify_CheckedChanged_SPECIAL(object sender, EventArgs e) => MarkDirtyIfUserEdit(sender);
+
+        private void CheckEdit_EndCaps_CheckedChanged_SPECIAL(object sender, EventArgs e) => MarkDirtyIfUserEdit(sender);
+
+        private void CheckEdit_HeightIndependent_CheckedChanged(object sender, EventArgs e) => MarkDirtyIfUserEdit(sender);
+
+        private void CheckEdit_CutBack_CheckedChanged(object sender, EventArgs e) => MarkDirtyIfUserEdit(sender);
+
+        private void RadioGroup_TankType_SelectedIndexChanged(object sender, EventArgs e) => MarkDirtyIfUserEdit(sender);
+
+        private void Button_Apply_Click_New(object sender, EventArgs e)
+        {
+            ApplyChanges();
         }
         #endregion
     }

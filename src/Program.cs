@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Main.tools;
 using Pumpsim.Startup;
@@ -65,5 +66,11 @@ internal static class Program
     internal static void AddWindows(MainForm mainForm, VentsimToolkit toolkit)
     {
         mainForm.AddWindow("Tank diagram", () => new Form { Text = "Tank diagram", Width = 500, Height = 600, Controls = { new TankDiagram { Dock = DockStyle.Fill } } }.Show());
+        mainForm.AddWindow("Edit tank", () =>
+        {
+            var editTank = new EditTank(toolkit, mainForm.Handle);
+            editTank.DataInitialise(toolkit.Selection.ToList());
+            editTank.Show();
+        });
     }
 }
