@@ -94,5 +94,11 @@ internal static class Program
         });
         mainForm.AddWindow("Edit demand device", () => { var form = new EditDemandDevice(toolkit, mainForm.Handle); form.DataInitialise(toolkit.Selection.ToList()); form.Show(); });
         mainForm.AddWindow("Edit valve", () => { var form = new EditValve(toolkit, mainForm.Handle); form.DataInitialise(toolkit.Selection.ToList()); form.Show(); });
+        mainForm.AddWindow("Edit tank", () =>
+        {
+            var editTank = new EditTank(toolkit, mainForm.Handle);
+            editTank.DataInitialise(toolkit.Selection.ToList());
+            editTank.Show();
+        });
     }
 }
