@@ -46,6 +46,7 @@ namespace Pumpsim
 			InitializeComponent();
             Area = area;
             inputDiameter = diameter;
+            inputResistance = resistance;
 
             textBoxDiameter.Text = inputDiameter.ToString("G4");
             textBoxResistance.Text = resistance.ToString("G4");

@@ -29,8 +29,14 @@ namespace Pumpsim
 		public Dynamics(IVentsimToolkit toolkit)
 			: base(toolkit)
 		{
-
+			di = new DynamicInfo(toolkit);
+			FormClosing += Dynamics_FormClosing;
 		}
+
+		/// <summary>
+		/// The dynamic data this window edits, saved when the window closes.
+		/// </summary>
+		DynamicInfo di;
 
 
 		/// <summary>

@@ -1,7 +1,9 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Main.tools;
 using Pumpsim.Startup;
+using VentsimObjects;
 using VuiUtils;
 
 namespace Pumpsim;
@@ -65,5 +67,39 @@ internal static class Program
     internal static void AddWindows(MainForm mainForm, VentsimToolkit toolkit)
     {
         mainForm.AddWindow("Tank diagram", () => new Form { Text = "Tank diagram", Width = 500, Height = 600, Controls = { new TankDiagram { Dock = DockStyle.Fill } } }.Show());
+        mainForm.AddWindow("Calculator", () => new Calculator(toolkit).Show(mainForm));
+        mainForm.AddWindow("Calculate aquifer resistance", () => OpenCalculateAquiferResistance(mainForm, toolkit));
+        mainForm.AddWindow("Template", () =>
+        {
+            var template = new Template(toolkit);
+            template.DataInitialise(toolkit.Selection.ToList());
+            template.Show(mainForm);
+        });
+        mainForm.AddWindow("Dynamics", () => new Dynamics(toolkit).Show(mainForm));
+        mainForm.AddWindow("Dynamic data", () => new DynamicData(toolkit, 0).Show(mainForm));
+        mainForm.AddWindow("Pipe optimiser graph", () => new GraphPipeOptimizer(toolkit, new PipeOptimise()).Show(mainForm));
+        mainForm.AddWindow("Simulation", () => new Simulation(toolkit).Show(mainForm));
+    }
+
+    /// <summary>
+    /// Opens the aquifer resistance calculator for the selected conduit, as the host does, and
+    /// after OK writes the dialog's resistance and diameter back to that conduit.
+    /// </summary>
+    static void OpenCalculateAquiferResistance(MainForm mainForm, VentsimToolkit toolkit)
+    {
+        var conduit = toolkit.SelectedConduit();
+        if (conduit == null)
+            return;
+
+        var dialog = new CalculateAquiferResistance(toolkit, conduit.Diameter, conduit.Area, conduit.Resistance);
+        dialog.FormClosed += (sender, e) =>
+        {
+            if (dialog.DialogResult == DialogResult.OK)
+            {
+                conduit.Resistance = (float)dialog.Resistance;
+                conduit.Diameter = dialog.Diameter;
+            }
+        };
+        dialog.Show(mainForm);
     }
 }

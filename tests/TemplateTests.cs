@@ -1,0 +1,80 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Main.tools;
+using Pumpsim;
+using VentsimObjects;
+using VuiUtils;
+using Xunit;
+
+public class TemplateTests
+{
+    class Edited : ISelectableObject
+    {
+        public string Name { get; set; } = "old";
+
+        public int RolledBack { get; private set; }
+
+        public void ApplyRollback() => this.RolledBack++;
+    }
+
+    static MainForm Host(VentsimToolkit toolkit)
+    {
+        var main = new MainForm(toolkit);
+        Program.AddWindows(main, toolkit);
+        main.Show();
+        return main;
+    }
+
+    static T Open<T>(MainForm main, string item) where T : Form
+    {
+        ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().First(i => i.Text == item).PerformClick();
+        return main.OwnedForms.OfType<T>().Last();
+    }
+
+    static void Click(Form form, string button) =>
+        ((Button)form.GetType().GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+
+    static void Edit(Form form, Edited edited) =>
+        typeof(VentsimForm).GetProperty("SelectedObject", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, edited);
+
+    [Fact]
+    public void OkAppliesAndCancelRollsBack()
+    {
+        var toolkit = new VentsimToolkit();
+        toolkit.NewModel();
+        using var main = Host(toolkit);
+        var edited = new Edited();
+        var template = Open<Template>(main, "Template");
+        Edit(template, edited);
+        var box = new TextBox();
+        template.Controls.Add(box);
+        box.DataBindings.Add("Text", edited, "Name", false, DataSourceUpdateMode.Never);
+        box.Text = "new";
+        Click(template, "btnOK");
+        Assert.False(template.Visible);
+        Assert.Equal("new", edited.Name);
+        Assert.Equal(0, edited.RolledBack);
+
+        template = Open<Template>(main, "Template");
+        Edit(template, edited);
+        Click(template, "btnCancel");
+        Assert.False(template.Visible);
+        Assert.Equal(1, edited.RolledBack);
+    }
+
+    [Fact]
+    public void ClosingSavesAndAFailedSaveKeepsItOpen()
+    {
+        var toolkit = new VentsimToolkit();
+        using var main = Host(toolkit);
+        var dynamics = Open<Dynamics>(main, "Dynamics");
+        dynamics.Close();
+        Assert.True(dynamics.Visible);
+
+        toolkit.NewModel();
+        dynamics.Close();
+        Assert.False(dynamics.Visible);
+        Assert.Same(typeof(Dynamics).GetField("di", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dynamics), toolkit.Model.DynamicInfo);
+    }
+}
