@@ -65,5 +65,6 @@ internal static class Program
     internal static void AddWindows(MainForm mainForm, VentsimToolkit toolkit)
     {
         mainForm.AddWindow("Tank diagram", () => new Form { Text = "Tank diagram", Width = 500, Height = 600, Controls = { new TankDiagram { Dock = DockStyle.Fill } } }.Show());
+        mainForm.AddWindow("Reference tank", () => { var form = new ReferenceTank(toolkit, mainForm.Handle); form.DataInitialise(new System.Collections.Generic.List<int>()); form.Show(); });
     }
 }

@@ -400,5 +400,175 @@ namespace Pumpsim
             {
             }
         }
+
+        #region Form setup, selection and curves
+
+        private List<int> ID_List;
+        private List<int> formCurrentSelection;
+        private string formCurrentSelectionPrompt;
+        private bool canBindForm;
+        private bool isBinding;
+        private bool dirty;
+
+        /// <summary>
+        /// The toolkit this form was given; the base form holds it.
+        /// </summary>
+        private IVentsimToolkit VentsimToolkit => Toolkit;
+
+        /// <summary>
+        /// Allows binding, sets the selection prompt and an empty current selection, and puts a
+        /// caption beside each feature box.
+        /// </summary>
+        private void InitialiseForm()
+        {
+            canBindForm = true;
+            formCurrentSelectionPrompt = "Selected tanks";
+            formCurrentSelection = new List<int>();
+            foreach (var (box, caption) in new (Control, string)[]
+            {
+                (userName, "Name"), (groupID, "Group ID"), (ratio, "Head ratio"),
+                (floodQ, "Air flood quantity"), (HXConstant, "Heat exchange constant"),
+                (diffPress, "Differential pressure"), (HFInvertD, "Invert depth"), (flowrate, "Flow rate"),
+                (flowrateInputRF, "Input flow rate"), (totalUnderground, "Underground fans"),
+                (depthCB, "Bore depth"), (diaCB, "Bore diameter"), (gasRB, "Gas ratio"),
+                (temp1RF, "Inlet temperature"), (temp2RF, "Outlet temperature"), (hpCW, "Power constant"),
+                (chillerID, "Chiller ID"), (EffectivePower, "Effective power"), (hpFixedRF, "Fixed power"),
+                (hpRunningPF, "Running power factor"), (NomHPRF, "Nominal power"),
+                (cmFriction, "Friction factor"), (cmRAD, "Radius"), (cmRADMax, "Largest radius"),
+                (EvapOutlet, "Evaporator outlet"), (ChillerX, "X"), (ChillerY, "Y"), (ChillerZ, "Z"),
+                (heatSwitch, "Source type"), (heatExchange, "Heat exchanger duty"),
+                (exchangePower, "Exchanger power"), (exchangeFlow, "Exchanger flow"),
+                (hydroCooling, "Cooling loops"), (ExtendedrCurveRPM, "Extended curve rpm")
+            })
+            {
+                box.Parent.Controls.Add(new Label { AutoSize = true, Text = caption, Location = new System.Drawing.Point(box.Left - 140, box.Top + 3) });
+            }
+        }
+
+        /// <summary>
+        /// Marks the form dirty when a feature control changes outside a bind, and lets the head
+        /// ratio follow the use-feet-head box.
+        /// </summary>
+        private void GetInstanceControlHandlers()
+        {
+            EventHandler changed = (sender, e) => dirty |= !isBinding;
+            foreach (TabPage page in tabControlExtendedrTank.TabPages)
+            {
+                foreach (Control control in page.Controls)
+                {
+                    control.TextChanged += changed;
+                    if (control is CheckBox box) { box.CheckedChanged += changed; }
+                }
+            }
+            heatSwitch.SelectedIndexChanged += changed;
+            useFtHead.CheckedChanged += useFtHead_Changed;
+        }
+
+        /// <summary>
+        /// The head ratio applies only while the head is taken in feet.
+        /// </summary>
+        private void useFtHead_Changed(object sender, EventArgs e)
+        {
+            ratio.Enabled = useFtHead.Checked;
+        }
+
+        /// <summary>
+        /// Makes the tanks of <see cref="ID_List"/> the features that the bound controls show and
+        /// write; nothing is edited yet.
+        /// </summary>
+        private void LoadTankSelection()
+        {
+            this.SetEditedFeatures(VentsimToolkit, ID_List);
+            dirty = false;
+        }
+
+        /// <summary>
+        /// Makes the given ids the host's selection.
+        /// </summary>
+        private void SetSelection(List<int> ids)
+        {
+            VentsimToolkit.SetSelectionRecords(ids);
+        }
+
+        /// <summary>
+        /// Empties the results grid.
+        /// </summary>
+        private void ResetResultsGrid()
+        {
+            resultsGrid.Rows.Clear();
+        }
+
+        /// <summary>
+        /// Tells whether a feature control was edited since the tanks were loaded.
+        /// </summary>
+        private bool isDirty()
+        {
+            return dirty;
+        }
+
+        private void SetLabel(Label label, string text)
+        {
+            label.Text = text;
+        }
+
+        /// <summary>
+        /// Shows the source fans of the edited tanks.
+        /// </summary>
+        private void SetSourceFan()
+        {
+            SetLabel(lblSourceFan, $"Source fan: {ID_List.Select(id => VentsimToolkit.GetWaterSource(id)?.SourceFan).Distinct().ToDelimitedString()}");
+        }
+
+        /// <summary>
+        /// Fills the curve-fit series, by rising flow, with the selected tanks' source curve points
+        /// and duty points, then hides the points that are not on a curve.
+        /// </summary>
+        private void ReferenceTank_AddCurveFitSeries(List<int> selection)
+        {
+            curveFitSeries.Points.Clear();
+            var points = selection.Select(VentsimToolkit.GetWaterSource).SelectMany(source => source.SourceCurve
+                .Select(p => new SeriesPoint(p.Flow, p.Head) { Tag = $"CurvePoint {source.ID}" })
+                .Append(new SeriesPoint(source.Flowrate, source.IDA) { Tag = $"DutyPoint {source.ID}" }));
+            foreach (var point in points.OrderBy(p => p.Argument))
+            {
+                curveFitSeries.Points.Add(point);
+            }
+            HideNonCurvePoints().ContinueWith(HideNonCurvePoints_Completed, TaskContinuationOptions.ExecuteSynchronously);
+        }
+
+        /// <summary>
+        /// Gets the source curve of each selected tank, by the tank's id and name.
+        /// </summary>
+        private Dictionary<string, List<PumpCurvePoint>> GetSourceCurves()
+        {
+            return formCurrentSelection.Select(VentsimToolkit.GetWaterSource).ToDictionary(source => $"{source.ID}: {source.Name}", source => source.SourceCurve);
+        }
+
+        /// <summary>
+        /// Shows each source curve as a series of its own beside the curve-fit series.
+        /// </summary>
+        private void UpdateCurveSeries(Dictionary<string, List<PumpCurvePoint>> curves)
+        {
+            chartCurveFit.Series.RemoveAll(series => series != curveFitSeries);
+            foreach (var curve in curves)
+            {
+                var series = new Series(curve.Key);
+                curve.Value.ForEach(p => series.Points.Add(new SeriesPoint(p.Flow, p.Head)));
+                chartCurveFit.Series.Add(series);
+            }
+            chartCurveFit.Invalidate();
+        }
+
+        private void btnCreateTable_Click(object sender, EventArgs e)
+        {
+            CreateWaterSourceTable(ID_List);
+        }
+
+        private void btnComputeTable_Click(object sender, EventArgs e)
+        {
+            ComputeWaterSourceTable();
+        }
+
+        #endregion
     }
 }
