@@ -113,6 +113,7 @@ internal static class Program
         mainForm.AddWindow("Dynamic data", () => new DynamicData(toolkit, 0).Show(mainForm));
         mainForm.AddWindow("Pipe optimiser graph", () => new GraphPipeOptimizer(toolkit, new PipeOptimise()).Show(mainForm));
         mainForm.AddWindow("Simulation", () => new Simulation(toolkit).Show(mainForm));
+        mainForm.AddWindow("Reference tank", () => { var form = new ReferenceTank(toolkit, mainForm.Handle); form.DataInitialise(new System.Collections.Generic.List<int>()); form.Show(); });
     }
 
     /// <summary>
