@@ -19,6 +19,43 @@ namespace Pumpsim
     /// </summary>
     public partial class EditWithPumpCurve : VentsimEditForm, ILinkedFormMove
     {
+        #region Fields
+        /// <summary>
+        /// The toolkit the form was given
+        /// </summary>
+        private IVentsimToolkit toolkit;
+
+        /// <summary>
+        /// Are data changed events handled?
+        /// </summary>
+        private bool dataChangedEnabled;
+
+        /// <summary>
+        /// Has the form been set up with data?
+        /// </summary>
+        private bool isSetUp;
+
+        /// <summary>
+        /// The pump graph window while it is open
+        /// </summary>
+        private VentsimForm linkedPumpCurve;
+
+        /// <summary>
+        /// The text of the link that shows the pump graph
+        /// </summary>
+        private string graphText = "Show pump curve";
+
+        /// <summary>
+        /// The preset chosen in the pumps combo
+        /// </summary>
+        private PumpPreset selectedPumpPreset;
+
+        /// <summary>
+        /// The index of the preset chosen in the pumps combo
+        /// </summary>
+        private int selectedPumpIndex = -1;
+        #endregion
+
         #region Constructors
         /// <summary>
         /// The default constructor.
@@ -42,6 +79,7 @@ namespace Pumpsim
         public EditWithPumpCurve(IVentsimToolkit toolkit, IntPtr ownerHandle, PresetType presetType = PresetType.Pump)
             : base(toolkit, presetType, ownerHandle)
         {
+            this.toolkit = toolkit;
             InitializeComponent();
 
             SetupPresetSelectors();
@@ -81,6 +119,8 @@ namespace Pumpsim
         /// </summary>
         protected override void SetupPresetSelectors()
         {
+            Model.PresetsUpdated += Model_PresetsUpdated;
+            LoadPumpCombos();
         }
 
         /// <summary>
@@ -99,6 +139,8 @@ namespace Pumpsim
                 chkCost.Enabled = false;
                 chkPresetOverride.Enabled = false;
                 chkEfficiencyOverride.Enabled = false;
+
+                base.DataInitialise(selection, updateSelection, applyIfDirty);
 
                 //Get the enum all setup properly
                 if (SelectedIds.Count > 1)
@@ -135,7 +177,7 @@ namespace Pumpsim
         /// <returns>The selected preset object, if any</returns>
         protected PumpPreset GetSelectedPumpPreset()
         {
-            return null;
+            return cmbPumps.SelectedItem as PumpPreset;
         }
 
         /// <summary>
@@ -177,6 +219,8 @@ namespace Pumpsim
         /// </summary>
         protected void FinalizeDataBind()
         {
+            if (ToolkitValid)
+                Model.PresetsUpdated -= Model_PresetsUpdated;
         }
         /// <summary>
         /// Apply any changes in the dialog box to the selection
@@ -216,6 +260,8 @@ namespace Pumpsim
         /// </summary>
         protected void LoadPumpCombos()
         {
+            grdPumps.DataSource = GetCmbPumpsDataSource();
+            cmbPumps.DataSource = GetCmbPumpsDataSource();
         }
 
         /// <summary>
@@ -231,6 +277,9 @@ namespace Pumpsim
         /// </summary>
         protected void SelectedPumpChangeCompleted()
         {
+            selectedPumpPreset = GetSelectedPumpPreset();
+            selectedPumpIndex = cmbPumps.SelectedIndex;
+            cmbPumpCurves.DataSource = GetCmbPumpsCurvesDataSource();
         }
 
         /// <summary>
@@ -260,7 +309,7 @@ namespace Pumpsim
         /// <returns></returns>
         protected virtual object GetCmbPumpsDataSource()
         {
-            return null;
+            return Model.PumpPresets.ToList();
         }
 
         /// <summary>
@@ -269,7 +318,25 @@ namespace Pumpsim
         /// <returns></returns>
         protected virtual object GetCmbPumpsCurvesDataSource()
         {
-            return null;
+            // The curves against flow that the selected preset has points for
+            List<PumpCurvePoint> curve = GetSelectedPumpPreset()?.Curve ?? new List<PumpCurvePoint>();
+            List<string> curves = new List<string>();
+            if (curve.Any(p => p.Head != 0)) curves.Add("Head");
+            if (curve.Any(p => p.Power != 0)) curves.Add("Power");
+            if (curve.Any(p => p.Efficiency != 0)) curves.Add("Efficiency");
+            return curves;
+        }
+
+        /// <summary>
+        /// Get the index in the curves combo of the curve the pumps-and-fans
+        /// configuration sets for a preset
+        /// </summary>
+        /// <param name="preset"></param>
+        /// <returns>The index, or -1 when none is set</returns>
+        private int GetCmbPumpCurveIndexForConfiguration(PumpPreset preset)
+        {
+            ConfigPumpsandFans config = Model.ConfigPumpsAndFans.FirstOrDefault(c => c.Name == preset?.Name);
+            return cmbPumpCurves.FindStringExact(config?.Curve ?? "");
         }
 
         /// <summary>
@@ -299,6 +366,8 @@ namespace Pumpsim
         /// </summary>
         protected void ReloadPumpCombos(PumpPreset selectedPumpPreset)
         {
+            cmbPumps.DataSource = GetCmbPumpsDataSource();
+            cmbPumps.SelectedItem = selectedPumpPreset;
         }
         #endregion
         #region Event Handlers
@@ -427,6 +496,25 @@ namespace Pumpsim
             // Passing this form as the owner keeps the graph above the editor and ties its
             // lifetime to the editor.
             pumpCurve.Show(this);
+            ResetPumpCurveMenuText(graphText);
+        }
+
+        /// <summary>
+        /// Reset the text of the link that shows the pump graph
+        /// </summary>
+        /// <param name="text"></param>
+        private void ResetPumpCurveMenuText(string text)
+        {
+            lnkLabel.Text = text;
+        }
+
+        /// <summary>
+        /// Pump graph closing event handler
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void FormClosedHandler(object sender, FormClosingEventArgs e)
+        {
             ResetPumpCurveMenuText(graphText);
         }
 
@@ -656,7 +744,7 @@ namespace Pumpsim
                     // the combo with no selection.
                     if (petMatForm.SelectedPropertyName.Length > 0)
                     {
-                        cmbPumps.SelectedItem = petMatForm.SelectedPropertyName;
+                        cmbPumps.SelectedIndex = cmbPumps.FindStringExact(petMatForm.SelectedPropertyName);
 
                         cmbPumpCurves.SelectedIndex = GetCmbPumpCurveIndexForConfiguration(selectedPumpPreset);
                     }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Main.tools;
 using Pumpsim.Startup;
@@ -65,5 +66,18 @@ internal static class Program
     internal static void AddWindows(MainForm mainForm, VentsimToolkit toolkit)
     {
         mainForm.AddWindow("Tank diagram", () => new Form { Text = "Tank diagram", Width = 500, Height = 600, Controls = { new TankDiagram { Dock = DockStyle.Fill } } }.Show());
+        mainForm.AddWindow("Pump editor", () =>
+        {
+            var pumps = toolkit.Selection.Where(id => toolkit.Model.Find(id) is VentsimObjects.Pump).ToList();
+            if (pumps.Count == 0)
+            {
+                mainForm.StatusText = "Select one or more pumps to edit";
+                return;
+            }
+
+            using var form = new EditWithPumpCurve(toolkit, mainForm.Handle);
+            form.DataInitialise(pumps);
+            form.ShowDialog(mainForm);
+        });
     }
 }

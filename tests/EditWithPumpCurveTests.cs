@@ -1,0 +1,152 @@
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using Main;
+using Main.tools;
+using Pumpsim;
+using VentsimObjects;
+using VuiUtils;
+using Xunit;
+
+public class EditWithPumpCurveTests
+{
+    static T F<T>(object o, string name)
+    {
+        for (var t = o.GetType(); t != null; t = t.BaseType)
+        {
+            var f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+            if (f != null) return (T)f.GetValue(o);
+        }
+        return default;
+    }
+
+    static VentsimToolkit Toolkit()
+    {
+        var toolkit = new VentsimToolkit();
+        toolkit.LoadModel(Path.Combine(Path.GetDirectoryName(typeof(Welcome).Assembly.Location), Welcome.ExampleModelFileName));
+        return toolkit;
+    }
+
+    // As Program.AddWindows opens it, shown without blocking.
+    static EditWithPumpCurve Open(VentsimToolkit toolkit, MainForm main, params int[] ids)
+    {
+        var form = new EditWithPumpCurve(toolkit, main.Handle);
+        form.DataInitialise(ids.ToList());
+        form.Show();
+        return form;
+    }
+
+    static void FocusRow(GridControl grid, string preset) =>
+        grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((PumpPreset)r.DataBoundItem).Name == preset).Cells[0];
+
+    static void PressDelete(GridControl grid) =>
+        typeof(DataGridView).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Delete) });
+
+    [Fact]
+    public void SingleOrMultipleEditAndAccessoriesRoundTrip()
+    {
+        var toolkit = Toolkit();
+        using var main = new MainForm(toolkit);
+        var editType = typeof(VentsimEditForm).GetProperty("EditType", BindingFlags.NonPublic | BindingFlags.Instance);
+        using (var multiple = Open(toolkit, main, 1, 2))
+        {
+            Assert.Equal(EditType.Multiple, editType.GetValue(multiple));
+            Assert.True(F<CheckBox>(multiple, "chkLabel").Checked && F<CheckBox>(multiple, "chkCost").Checked);
+        }
+
+        using var form = Open(toolkit, main, 1);
+        Assert.Equal(EditType.Single, editType.GetValue(form));
+        Assert.False(F<CheckBox>(form, "chkLabel").Checked);
+        Assert.Equal("K (1/Pa-m\u00B2)", F<Label>(form, "lblK").Text);
+
+        string startedAt = null;
+        Accessories dialog = null;
+        var timer = new Timer { Interval = 100 };
+        timer.Tick += (s, e) =>
+        {
+            dialog = Application.OpenForms.OfType<Accessories>().FirstOrDefault();
+            if (dialog == null) return;
+            timer.Stop();
+            startedAt = dialog.SelectedPropertyName;
+            dialog.ConfigPumpsAndFans[1].Curve = "Head";
+            F<ListBox>(dialog, "lstPumps").SelectedIndex = 1;
+            F<Button>(dialog, "btnOK").PerformClick();
+        };
+        timer.Start();
+        F<Button>(form, "btnAccessories").PerformClick();
+        Assert.Equal("Main pump", startedAt);
+        Assert.Same(dialog.ConfigPumpsAndFans, toolkit.Model.ConfigPumpsAndFans);
+        Assert.Equal("Head", toolkit.Model.ConfigPumpsAndFans[1].Curve);
+        Assert.Equal("Booster pump", F<ComboBox>(form, "cmbPumps").Text);
+        Assert.Equal("Head", F<ComboBox>(form, "cmbPumpCurves").Text);
+    }
+
+    [Fact]
+    public void DeletingAsksAndRefusesAPresetInUse()
+    {
+        var toolkit = Toolkit();
+        using var main = new MainForm(toolkit);
+        using var form = Open(toolkit, main, 1);
+        var grid = F<GridControl>(form, "grdPumps");
+        var presets = toolkit.Model.PumpPresets;
+
+        XtraMessageBox.TestAnswer = DialogResult.No;
+        FocusRow(grid, "Spare pump");
+        PressDelete(grid);
+        Assert.Equal(Resource1.delete_selected_preset_prompt, XtraMessageBox.LastText);
+        Assert.Contains(presets, p => p.Name == "Spare pump");
+
+        XtraMessageBox.TestAnswer = DialogResult.Yes;
+        FocusRow(grid, "Main pump");
+        PressDelete(grid);
+        Assert.Equal(Resource1.delete_selected_preset_being_used_prompt, XtraMessageBox.LastText);
+        Assert.Contains(presets, p => p.Name == "Main pump");
+
+        FocusRow(grid, "Spare pump");
+        PressDelete(grid);
+        Assert.DoesNotContain(presets, p => p.Name == "Spare pump");
+        Assert.Equal(presets.Count, grid.Rows.Count);
+        Assert.Equal(presets.Count, F<ComboBox>(form, "cmbPumps").Items.Count);
+    }
+
+    [Fact]
+    public void SavingPresetsFollowsTheLicenceMode()
+    {
+        var toolkit = Toolkit();
+        using var main = new MainForm(toolkit);
+        using var form = Open(toolkit, main, 1);
+        var save = F<Button>(form, "btnSavePresets");
+        XtraMessageBox.TestAnswer = DialogResult.OK;
+        save.PerformClick();
+        Assert.Equal(Resource1.not_supported_by_professional_as_dive, XtraMessageBox.LastText);
+        Assert.Empty(toolkit.Model.MineConfigPumpPresets);
+
+        LicensingInfo.LicenseMode = LicenseModeType.Professional;
+        try { save.PerformClick(); }
+        finally { LicensingInfo.LicenseMode = LicenseModeType.ProfessionalRevision; }
+        Assert.Equal(toolkit.Model.PumpPresets, toolkit.Model.MineConfigPumpPresets);
+    }
+
+    [Fact]
+    public void AReservedCharacterInANewPresetNameIsRefused()
+    {
+        var toolkit = Toolkit();
+        using var main = new MainForm(toolkit);
+        using var form = Open(toolkit, main, 1);
+        var grid = F<GridControl>(form, "grdPumps");
+        var spare = toolkit.Model.PumpPresets.Single(p => p.Name == "Spare pump");
+        XtraMessageBox.TestAnswer = DialogResult.OK;
+
+        FocusRow(grid, "Spare pump");
+        grid.CurrentCell.Value = "Spare;pump";
+        Assert.Equal(Resource1.name_contains_reserved_characters, XtraMessageBox.LastText);
+        Assert.Equal("Spare pump", spare.Name);
+
+        grid.CurrentCell.Value = "Reserve pump";
+        Assert.Equal("Reserve pump", spare.Name);
+        Assert.Equal("Reserve pump", F<ComboBox>(form, "cmbPumps").Text);
+    }
+}
