@@ -195,6 +195,7 @@ partial class EditWithPumpCurve
             this.lnkLabel.Location = new System.Drawing.Point(12, 308);
             this.lnkLabel.Name = "lnkLabel";
             this.lnkLabel.Text = "Show pump curve";
+            this.lnkLabel.LinkClicked += (sender, e) => this.ShowPumpGraph();
             // 
             // rtbCommonParams
             // 

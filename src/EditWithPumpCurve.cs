@@ -158,6 +158,9 @@ namespace Pumpsim
                     EditType = EditType.Single;
                 }
 
+                // The graph link is on when the pump has curves to show
+                lnkLabel.Enabled = PumpHasCurves;
+
                 //Data changed events
                 dataChangedEnabled = false;
 
@@ -280,6 +283,9 @@ namespace Pumpsim
             selectedPumpPreset = GetSelectedPumpPreset();
             selectedPumpIndex = cmbPumps.SelectedIndex;
             cmbPumpCurves.DataSource = GetCmbPumpsCurvesDataSource();
+            // The graph follows the pump: one running on the chosen preset's curve
+            if (selectedPumpPreset != null)
+                UpdatePumpGraph(new Pump { Name = selectedPumpPreset.Name, Curve = selectedPumpPreset.Curve });
         }
 
         /// <summary>
@@ -417,9 +423,9 @@ namespace Pumpsim
         /// </summary>
         protected void ShowPumpGraph()
         {
-            // The local starts out null, so the check below always builds a new graph window on
-            // each call rather than reusing the one held in linkedPumpCurve.
-            PumpCurve pumpCurve = null;
+            // The local starts out as the graph window held in linkedPumpCurve, so an open window
+            // is reused and a new one is built only when none is held.
+            PumpCurve pumpCurve = linkedPumpCurve as PumpCurve;
 
             // With no selected pump there is nothing to plot, so no window is created and no
             // offsets change.
@@ -431,8 +437,10 @@ namespace Pumpsim
 
             if (pumpCurve == null)
             {
-                pumpCurve = new PumpCurve(this.toolkit);
+                linkedPumpCurve = pumpCurve = new PumpCurve(this.toolkit);
                 pumpCurve.FormClosing += FormClosedHandler;
+                rtbCommonParams.NotifyParentMove += NotifierPumpCurve_NotifyParentMove;
+                rtbCommonParams.SubEditClosed += PumpGraph_Closed;
             }
 
             //Now there are pump curves we use the selected pump

@@ -8,6 +8,10 @@ partial class PumpCurve
 {
     private System.ComponentModel.IContainer components = null;
 
+    private DevExpress.XtraCharts.ChartControl chartControl;
+    private System.Windows.Forms.ContextMenu chartMenu;
+    private System.Windows.Forms.MenuItem chartMenuItem;
+
     /// <summary>
     /// Moves the editor the graph is linked to
     /// </summary>
@@ -22,13 +26,37 @@ partial class PumpCurve
     private void InitializeComponent()
     {
             this.components = new System.ComponentModel.Container();
+            this.chartControl = new DevExpress.XtraCharts.ChartControl();
+            this.chartMenu = new System.Windows.Forms.ContextMenu();
+            this.chartMenuItem = new System.Windows.Forms.MenuItem();
             this.SuspendLayout();
+            // 
+            // chartMenuItem
+            // 
+            this.chartMenuItem.Text = "Chart options";
+            this.chartMenuItem.Click += new System.EventHandler(this.ChartMenuItem_Click);
+            // 
+            // chartMenu
+            // 
+            this.chartMenu.MenuItems.Add(this.chartMenuItem);
+            this.chartMenu.Popup += new System.EventHandler(this.ChartMenu_Popup);
+            // 
+            // chartControl
+            // 
+            this.chartControl.AxisXTitle = "Flow (m\u00B3/s)";
+            this.chartControl.AxisYTitle = "Power (kW), Efficiency (%)";
+            this.chartControl.ContextMenu = this.chartMenu;
+            this.chartControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.chartControl.Name = "chartControl";
             // 
             // PumpCurve
             // 
             this.ClientSize = new System.Drawing.Size(480, 360);
+            this.Controls.Add(this.chartControl);
             this.Name = "PumpCurve";
+            this.ShowInTaskbar = false;
             this.Text = "Pump Curve";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.PumpCurve_FormClosing);
             this.ResumeLayout(false);
 
     }

@@ -47,6 +47,7 @@ namespace Pumpsim
         /// <param name="selectedPump">Newly selected pump</param>
         public void SetPump(Pump selectedPump)
         {
+            PlotCurves(selectedPump.Name, selectedPump.Curve);
         }
 
         /// <summary>
@@ -55,13 +56,41 @@ namespace Pumpsim
         /// <param name="pumpPreset"></param>
         public void SetPumpPreset(PumpPreset pumpPreset)
         {
+            PlotCurves(pumpPreset.Name, pumpPreset.Curve);
         }
+
+        /// <summary>
+        /// Plot power and efficiency against flow
+        /// </summary>
+        /// <param name="name">Name of the pump or preset</param>
+        /// <param name="curve">Its curve points</param>
+        private void PlotCurves(string name, System.Collections.Generic.List<PumpCurvePoint> curve)
+        {
+            ClearGraph();
+            Text = "Pump Curve - " + name;
+            Series power = new Series("Power (kW)");
+            Series efficiency = new Series("Efficiency (%)");
+            foreach (PumpCurvePoint point in curve)
+            {
+                power.Points.Add(new SeriesPoint(point.Flow, point.Power));
+                efficiency.Points.Add(new SeriesPoint(point.Flow, point.Efficiency));
+            }
+            chartControl.Series.Add(power);
+            chartControl.Series.Add(efficiency);
+        }
+
+        /// <summary>
+        /// Set by ForceClose, so the closing handler lets the window close
+        /// </summary>
+        private bool forceClose;
 
         /// <summary>
         /// Force the Curves Window to close.
         /// </summary>
         public void ForceClose()
         {
+            forceClose = true;
+            Close();
         }
 
         /// <summary>
@@ -69,6 +98,13 @@ namespace Pumpsim
         /// </summary>
         private void PumpCurve_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // A plain close only hides the window, so the editor can show it again; ForceClose
+            // and the owner's closing close it, and disposing it ends it.
+            if (!forceClose && e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Hide();
+            }
         }
 
         /// <summary>
@@ -121,6 +157,8 @@ namespace Pumpsim
         /// </summary>
         private void ClearGraph()
         {
+            chartControl.Series.Clear();
+            chartControl.Invalidate();
         }
     }
 }

@@ -1,5 +1,5 @@
-// Stand-in for the host's linked windows (VuiUtils): a window that keeps another beside it, and
-// the control of an edit window that hosts such links.
+// Stand-in for the host's linked windows (VuiUtils): a window that keeps another at an offset,
+// and the control of an edit window that hosts such links.
 using System;
 using System.Windows.Forms;
 
@@ -28,7 +28,8 @@ public interface ILinkedFormMove
 
 /// <summary>
 /// The control of an edit window that hosts its linked windows: it tells when the control it sits
-/// in moves, and when a linked window closes.
+/// in moves. The host also tells through it when a linked sub-edit closes; the stand-in host has
+/// no sub-edits of its own, so it never raises <see cref="SubEditClosed"/>.
 /// </summary>
 public class LinkedFormHost : Panel
 {
@@ -40,9 +41,11 @@ public class LinkedFormHost : Panel
     public event EventHandler NotifyParentMove;
 
     /// <summary>
-    /// Occurs when a linked window closes.
+    /// Occurs when a linked sub-edit closes.
     /// </summary>
+#pragma warning disable CS0067
     public event EventHandler SubEditClosed;
+#pragma warning restore CS0067
 
     /// <summary>
     /// Moves this control to the given place.
