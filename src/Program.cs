@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Main.tools;
@@ -67,10 +68,10 @@ internal static class Program
     internal static void AddWindows(MainForm mainForm, VentsimToolkit toolkit)
     {
         mainForm.AddWindow("Tank diagram", () => new Form { Text = "Tank diagram", Width = 500, Height = 600, Controls = { new TankDiagram { Dock = DockStyle.Fill } } }.Show());
-        mainForm.AddWindow("Aquifer presets", () => new PresetAquifer(toolkit, toolkit.Selection.Count > 0 ? toolkit.Model.Find(toolkit.Selection[0]) as VentsimObjects.WaterSource : null).ShowDialog(mainForm));
+        mainForm.AddWindow("Aquifer presets", () => new PresetAquifer(toolkit, toolkit.Selection.Count > 0 ? toolkit.Model.Find(toolkit.Selection[0]) as WaterSource : null).ShowDialog(mainForm));
         mainForm.AddWindow("Recommend pump", () =>
         {
-            var pump = toolkit.Selection.Count > 0 ? toolkit.Model.Find(toolkit.Selection[0]) as VentsimObjects.Pump : null;
+            var pump = toolkit.Selection.Count > 0 ? toolkit.Model.Find(toolkit.Selection[0]) as Pump : null;
             using var dialog = new RecommendPump(toolkit, pump?.DutyFlow ?? 0, pump?.DutyHead ?? 0);
             if (dialog.ShowDialog(mainForm) == DialogResult.OK)
             {
@@ -113,7 +114,20 @@ internal static class Program
         mainForm.AddWindow("Dynamic data", () => new DynamicData(toolkit, 0).Show(mainForm));
         mainForm.AddWindow("Pipe optimiser graph", () => new GraphPipeOptimizer(toolkit, new PipeOptimise()).Show(mainForm));
         mainForm.AddWindow("Simulation", () => new Simulation(toolkit).Show(mainForm));
-        mainForm.AddWindow("Reference tank", () => { var form = new ReferenceTank(toolkit, mainForm.Handle); form.DataInitialise(new System.Collections.Generic.List<int>()); form.Show(); });
+        mainForm.AddWindow("Reference tank", () => { var form = new ReferenceTank(toolkit, mainForm.Handle); form.DataInitialise(new List<int>()); form.Show(); });
+        mainForm.AddWindow("Pump editor", () =>
+        {
+            var pumps = toolkit.Selection.Where(id => toolkit.Model.Find(id) is Pump).ToList();
+            if (pumps.Count == 0)
+            {
+                mainForm.StatusText = "Select one or more pumps to edit";
+                return;
+            }
+
+            using var form = new EditWithPumpCurve(toolkit, mainForm.Handle);
+            form.DataInitialise(pumps);
+            form.ShowDialog(mainForm);
+        });
     }
 
     /// <summary>

@@ -1,5 +1,6 @@
 // Stand-in for the host's pump preset (VentsimObjects): a pump model's make, kind, duty and curve.
 using System.Collections.Generic;
+using System.Xml.Serialization;
 
 namespace VentsimObjects;
 
@@ -65,20 +66,24 @@ public class PumpCurvePoint
     /// <summary>
     /// Gets or sets the flow, in m³/s.
     /// </summary>
+    [XmlAttribute]
     public float Flow { get; set; }
 
     /// <summary>
     /// Gets or sets the head, in m.
     /// </summary>
+    [XmlAttribute]
     public float Head { get; set; }
 
     /// <summary>
     /// Gets or sets the power, in kW.
     /// </summary>
+    [XmlAttribute]
     public float Power { get; set; }
 
     /// <summary>
     /// Gets or sets the efficiency, in percent.
     /// </summary>
+    [XmlAttribute]
     public float Efficiency { get; set; }
 }

@@ -52,7 +52,8 @@ public partial class VentsimModel
     public IEnumerable<VentsimObject> AllObjects() =>
         this.GetType().GetProperties()
             .Where(p => typeof(IEnumerable<VentsimObject>).IsAssignableFrom(p.PropertyType))
-            .SelectMany(p => (IEnumerable<VentsimObject>)p.GetValue(this) ?? Enumerable.Empty<VentsimObject>());
+            .SelectMany(p => (IEnumerable<VentsimObject>)p.GetValue(this) ?? Enumerable.Empty<VentsimObject>())
+            .Distinct();
 
     /// <summary>
     /// Finds an object by its id.

@@ -2,6 +2,7 @@
 // the model (VentsimObjects.AquiferCollection).
 using System.Collections;
 using System.Collections.Generic;
+using System.Xml.Serialization;
 
 namespace VentsimObjects;
 
@@ -32,11 +33,13 @@ public class CurvePoint
     /// <summary>
     /// Gets or sets the flow drawn from the aquifer, in L/s.
     /// </summary>
+    [XmlAttribute]
     public double X { get; set; }
 
     /// <summary>
     /// Gets or sets the pumping level at that flow, in m.
     /// </summary>
+    [XmlAttribute]
     public double Y { get; set; }
 }
 
