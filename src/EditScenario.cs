@@ -522,10 +522,6 @@ namespace Pumpsim
                 // scenario data exists.
                 this.nvmrSummaryGraph1.Initialise(this.Toolkit, this.Toolkit.Model.Outputs, false);
 
-                // The flag is set before the handler runs, so a later tab change without a conduit
-                // can fall through to the node branch.
-                this.isCheckingByNode = true;
-
                 this.Rdb_EntireNetwork_CheckedChanged(sender, e);
             }
         }

@@ -67,6 +67,9 @@ public class EditScenarioTests
         Assert.True(toolkit.Model.ShowFullProject);
         Assert.False(settings.SelectedByConduit || settings.SelectedByNode);
         Assert.StartsWith("Scenario 0 (Wet season)\nTotal flow (L/s): 55", Field<Control>(dialog, "nvmrSummaryGraph1").Text);
+        Field<TabControl>(dialog, "tbcScenarioSelection").SelectedIndex = 0;
+        Field<TabControl>(dialog, "tbcScenarioSelection").SelectedTab = Field<TabPage>(dialog, "tbpReporting");
+        Assert.True(Field<RadioButton>(dialog, "rdb_EntireProject").Checked);
         dialog.Close();
         MainForm.Instance.Close();
 
