@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using GPS;
 using Main.tools;
 using Pumpsim;
@@ -73,13 +74,13 @@ public class ImportKmlTypeTests
     {
         var toolkit = new VentsimToolkit();
         using var dialog = Open(toolkit);
-        VzMessageBox.Answer = DialogResult.OK;
+        XtraMessageBox.TestAnswer = DialogResult.OK;
         try
         {
             Button(dialog, "bAdd").PerformClick();
             Assert.Equal(3, dialog.FieldList.Count);
             OK(dialog).PerformClick();
-            Assert.Equal("Error: Invalid value for Field Name", VzMessageBox.LastText);
+            Assert.Equal("Error: Invalid value for Field Name", XtraMessageBox.LastText);
             Assert.True(dialog.Visible);
             Assert.Empty(toolkit.Model.Points);
 
@@ -92,7 +93,7 @@ public class ImportKmlTypeTests
         }
         finally
         {
-            VzMessageBox.Answer = null;
+            XtraMessageBox.TestAnswer = null;
             MainForm.Instance.Close();
         }
     }

@@ -16,11 +16,6 @@ public static class XtraMessageBox
     public static string LastText { get; private set; }
 
     /// <summary>
-    /// Gets the caption of the last message.
-    /// </summary>
-    public static string LastCaption { get; private set; }
-
-    /// <summary>
     /// Gets or sets the answer given without showing the box; null shows it.
     /// </summary>
     public static DialogResult? TestAnswer { get; set; }
@@ -48,7 +43,6 @@ public static class XtraMessageBox
     public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
     {
         LastText = text;
-        LastCaption = caption;
         return TestAnswer ?? MessageBox.Show(text, caption, buttons, icon, defaultButton);
     }
 }

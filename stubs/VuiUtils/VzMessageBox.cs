@@ -1,5 +1,6 @@
-// Stand-in for the host's message box (VuiUtils.VzMessageBox).
+// Stand-in for the host's message box (VuiUtils.VzMessageBox): the UI suite's message box.
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 
 namespace VuiUtils;
 
@@ -9,16 +10,6 @@ namespace VuiUtils;
 public static class VzMessageBox
 {
     /// <summary>
-    /// Gets the text of the last message shown.
-    /// </summary>
-    public static string LastText { get; private set; }
-
-    /// <summary>
-    /// Gets or sets the answer to give instead of showing the box; null (the default) shows it.
-    /// </summary>
-    public static DialogResult? Answer { get; set; }
-
-    /// <summary>
     /// Shows a message box.
     /// </summary>
     /// <param name="text">The message.</param>
@@ -26,9 +17,6 @@ public static class VzMessageBox
     /// <param name="buttons">The buttons.</param>
     /// <param name="icon">The icon.</param>
     /// <returns>The button the user pressed.</returns>
-    public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
-    {
-        LastText = text;
-        return Answer ?? MessageBox.Show(text, caption, buttons, icon);
-    }
+    public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) =>
+        XtraMessageBox.Show(text, caption, buttons, icon);
 }
