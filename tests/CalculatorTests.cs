@@ -1,18 +1,15 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Main.tools;
 using Pumpsim;
 using VentsimObjects;
 using VuiUtils;
 using Xunit;
+using static TestHost;
 
 public class CalculatorTests
 {
-    static T Field<T>(Form form, string name) =>
-        (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-
     static MainForm Host(Pump pump)
     {
         var toolkit = new VentsimToolkit();

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -8,13 +7,13 @@ using Pumpsim;
 using VentsimObjects.PipeSim;
 using VuiUtils;
 using Xunit;
+using static TestHost;
 
 public class EditDemandDeviceTests
 {
     internal static (VentsimToolkit Toolkit, T Form) Open<T>(string item, int id) where T : Form
     {
-        var toolkit = new VentsimToolkit();
-        toolkit.LoadModel(Path.Combine(Path.GetDirectoryName(typeof(Welcome).Assembly.Location), Welcome.ExampleModelFileName));
+        var toolkit = ExampleToolkit();
         var main = new MainForm(toolkit);
         Program.AddWindows(main, toolkit);
         main.Show();

@@ -1,22 +1,18 @@
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Main.tools;
 using Pumpsim;
 using VentsimObjects;
 using VuiUtils;
 using Xunit;
+using static TestHost;
 
 public class EditScenarioTests
 {
-    static T Field<T>(object form, string name, System.Type type = null) =>
-        (T)(type ?? typeof(EditScenario)).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-
     // Loads the example model, selects the given objects and opens the dialog from the host's menu.
     static EditScenario Open(VentsimToolkit toolkit, params int[] selection)
     {
-        toolkit.LoadModel(Path.Combine(Path.GetDirectoryName(typeof(Welcome).Assembly.Location), Welcome.ExampleModelFileName));
+        toolkit.LoadModel(ExampleModelPath);
         var mainForm = new MainForm(toolkit);
         Program.AddWindows(mainForm, toolkit);
         toolkit.Selection.AddRange(selection);
@@ -86,7 +82,7 @@ public class EditScenarioTests
         var told = 0;
         toolkit.Model.ButtonDataGraph.DisplayChanged += (s, e) => told++;
         toolkit.Model.VentsimModelManager.DataGraph.DisplayChanged += (s, e) => told++;
-        Field<Button>(dialog, "btnOK", typeof(VentsimEditDialog)).PerformClick();
+        Field<Button>(dialog, "btnOK").PerformClick();
         Assert.False(dialog.Visible);
         Assert.Equal(2, told);
         MainForm.Instance.Close();

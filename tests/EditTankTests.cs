@@ -8,12 +8,10 @@ using VentsimObjects;
 using VuiUtils;
 using VuiUtils.Controls;
 using Xunit;
+using static TestHost;
 
 public class EditTankTests
 {
-    static T Field<T>(EditTank form, string name) =>
-        (T)typeof(EditTank).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-
     static decimal Spin(EditTank form, string name) => Field<SpinEditControl>(form, name).Value;
 
     static bool IsDirty(EditTank form) =>

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -10,26 +9,10 @@ using Pumpsim;
 using VentsimObjects;
 using VuiUtils;
 using Xunit;
+using static TestHost;
 
 public class EditWithPumpCurveTests
 {
-    static T F<T>(object o, string name)
-    {
-        for (var t = o.GetType(); t != null; t = t.BaseType)
-        {
-            var f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-            if (f != null) return (T)f.GetValue(o);
-        }
-        return default;
-    }
-
-    static VentsimToolkit Toolkit()
-    {
-        var toolkit = new VentsimToolkit();
-        toolkit.LoadModel(Path.Combine(Path.GetDirectoryName(typeof(Welcome).Assembly.Location), Welcome.ExampleModelFileName));
-        return toolkit;
-    }
-
     // As Program.AddWindows opens it, shown without blocking.
     static EditWithPumpCurve Open(VentsimToolkit toolkit, MainForm main, params int[] ids)
     {
@@ -48,19 +31,19 @@ public class EditWithPumpCurveTests
     [Fact]
     public void SingleOrMultipleEditAndAccessoriesRoundTrip()
     {
-        var toolkit = Toolkit();
+        var toolkit = ExampleToolkit();
         using var main = new MainForm(toolkit);
         var editType = typeof(VentsimEditForm).GetProperty("EditType", BindingFlags.NonPublic | BindingFlags.Instance);
         using (var multiple = Open(toolkit, main, 1, 2))
         {
             Assert.Equal(EditType.Multiple, editType.GetValue(multiple));
-            Assert.True(F<CheckBox>(multiple, "chkLabel").Checked && F<CheckBox>(multiple, "chkCost").Checked);
+            Assert.True(Field<CheckBox>(multiple, "chkLabel").Checked && Field<CheckBox>(multiple, "chkCost").Checked);
         }
 
         using var form = Open(toolkit, main, 1);
         Assert.Equal(EditType.Single, editType.GetValue(form));
-        Assert.False(F<CheckBox>(form, "chkLabel").Checked);
-        Assert.Equal("K (1/Pa-m\u00B2)", F<Label>(form, "lblK").Text);
+        Assert.False(Field<CheckBox>(form, "chkLabel").Checked);
+        Assert.Equal("K (1/Pa-m\u00B2)", Field<Label>(form, "lblK").Text);
 
         string startedAt = null;
         Accessories dialog = null;
@@ -72,25 +55,25 @@ public class EditWithPumpCurveTests
             timer.Stop();
             startedAt = dialog.SelectedPropertyName;
             dialog.ConfigPumpsAndFans[1].Curve = "Head";
-            F<ListBox>(dialog, "lstPumps").SelectedIndex = 1;
-            F<Button>(dialog, "btnOK").PerformClick();
+            Field<ListBox>(dialog, "lstPumps").SelectedIndex = 1;
+            Field<Button>(dialog, "btnOK").PerformClick();
         };
         timer.Start();
-        F<Button>(form, "btnAccessories").PerformClick();
+        Field<Button>(form, "btnAccessories").PerformClick();
         Assert.Equal("Main pump", startedAt);
         Assert.Same(dialog.ConfigPumpsAndFans, toolkit.Model.ConfigPumpsAndFans);
         Assert.Equal("Head", toolkit.Model.ConfigPumpsAndFans[1].Curve);
-        Assert.Equal("Booster pump", F<ComboBox>(form, "cmbPumps").Text);
-        Assert.Equal("Head", F<ComboBox>(form, "cmbPumpCurves").Text);
+        Assert.Equal("Booster pump", Field<ComboBox>(form, "cmbPumps").Text);
+        Assert.Equal("Head", Field<ComboBox>(form, "cmbPumpCurves").Text);
     }
 
     [Fact]
     public void DeletingAsksAndRefusesAPresetInUse()
     {
-        var toolkit = Toolkit();
+        var toolkit = ExampleToolkit();
         using var main = new MainForm(toolkit);
         using var form = Open(toolkit, main, 1);
-        var grid = F<GridControl>(form, "grdPumps");
+        var grid = Field<GridControl>(form, "grdPumps");
         var presets = toolkit.Model.PumpPresets;
 
         XtraMessageBox.TestAnswer = DialogResult.No;
@@ -109,16 +92,16 @@ public class EditWithPumpCurveTests
         PressDelete(grid);
         Assert.DoesNotContain(presets, p => p.Name == "Spare pump");
         Assert.Equal(presets.Count, grid.Rows.Count);
-        Assert.Equal(presets.Count, F<ComboBox>(form, "cmbPumps").Items.Count);
+        Assert.Equal(presets.Count, Field<ComboBox>(form, "cmbPumps").Items.Count);
     }
 
     [Fact]
     public void SavingPresetsFollowsTheLicenceMode()
     {
-        var toolkit = Toolkit();
+        var toolkit = ExampleToolkit();
         using var main = new MainForm(toolkit);
         using var form = Open(toolkit, main, 1);
-        var save = F<Button>(form, "btnSavePresets");
+        var save = Field<Button>(form, "btnSavePresets");
         XtraMessageBox.TestAnswer = DialogResult.OK;
         save.PerformClick();
         Assert.Equal(Resource1.not_supported_by_professional_as_dive, XtraMessageBox.LastText);
@@ -133,10 +116,10 @@ public class EditWithPumpCurveTests
     [Fact]
     public void AReservedCharacterInANewPresetNameIsRefused()
     {
-        var toolkit = Toolkit();
+        var toolkit = ExampleToolkit();
         using var main = new MainForm(toolkit);
         using var form = Open(toolkit, main, 1);
-        var grid = F<GridControl>(form, "grdPumps");
+        var grid = Field<GridControl>(form, "grdPumps");
         var spare = toolkit.Model.PumpPresets.Single(p => p.Name == "Spare pump");
         XtraMessageBox.TestAnswer = DialogResult.OK;
 
@@ -147,6 +130,6 @@ public class EditWithPumpCurveTests
 
         grid.CurrentCell.Value = "Reserve pump";
         Assert.Equal("Reserve pump", spare.Name);
-        Assert.Equal("Reserve pump", F<ComboBox>(form, "cmbPumps").Text);
+        Assert.Equal("Reserve pump", Field<ComboBox>(form, "cmbPumps").Text);
     }
 }

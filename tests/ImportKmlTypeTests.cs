@@ -10,6 +10,7 @@ using SharpKml.Base;
 using VentsimObjects;
 using VuiUtils;
 using Xunit;
+using static TestHost;
 
 public class ImportKmlTypeTests
 {
@@ -35,14 +36,11 @@ public class ImportKmlTypeTests
         return dialog;
     }
 
-    static T Field<T>(System.Type type, object form, string name) =>
-        (T)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+    static Button OK(ImportKmlType dialog) => Field<Button>(dialog, "btnOK");
 
-    static Button OK(ImportKmlType dialog) => Field<Button>(typeof(VentsimEditDialog), dialog, "btnOK");
+    static Button Button(ImportKmlType dialog, string name) => Field<Button>(dialog, name);
 
-    static Button Button(ImportKmlType dialog, string name) => Field<Button>(typeof(ImportKmlType), dialog, name);
-
-    static DataGridView Grid(ImportKmlType dialog) => Field<DataGridView>(typeof(ImportKmlType), dialog, "dataGridView");
+    static DataGridView Grid(ImportKmlType dialog) => Field<DataGridView>(dialog, "dataGridView");
 
     [Fact]
     public void OkImportsOnePointPerPlacemarkWithItsFieldValues()

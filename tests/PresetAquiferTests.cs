@@ -1,23 +1,12 @@
-using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Pumpsim;
 using VentsimObjects;
 using VuiUtils;
 using Xunit;
+using static TestHost;
 
 public class PresetAquiferTests
 {
-    static T Field<T>(PresetAquifer dialog, string name) =>
-        (T)typeof(PresetAquifer).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
-
-    static VentsimToolkit ExampleToolkit()
-    {
-        var toolkit = new VentsimToolkit();
-        toolkit.LoadModel(Path.Combine(Path.GetDirectoryName(typeof(Welcome).Assembly.Location), Welcome.ExampleModelFileName));
-        return toolkit;
-    }
-
     static void Edit(DataGridView grid, int column, int row, string text)
     {
         grid.CurrentCell = grid[column, row];

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -8,43 +7,40 @@ using Pumpsim;
 using VentsimObjects;
 using VuiUtils;
 using Xunit;
+using static TestHost;
 
 public class PumpCurveTests
 {
-    static T F<T>(object o, string name) =>
-        (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-
     static double[] Plotted(ChartControl chart, string series) =>
         chart.Series.Single(s => s.Name.StartsWith(series)).Points.Cast<SeriesPoint>().Select(p => p.Value).ToArray();
 
     [Fact]
     public void TheLinkOpensTheGraphOfThePumpsCurvesBesideTheEditor()
     {
-        var toolkit = new VentsimToolkit();
-        toolkit.LoadModel(Path.Combine(Path.GetDirectoryName(typeof(Welcome).Assembly.Location), Welcome.ExampleModelFileName));
+        var toolkit = ExampleToolkit();
         using var main = new MainForm(toolkit);
         using var form = new EditWithPumpCurve(toolkit, main.Handle);
         form.DataInitialise(new() { 1 });
         form.Show();
 
-        var link = F<LinkLabel>(form, "lnkLabel");
+        var link = Field<LinkLabel>(form, "lnkLabel");
         Assert.True(link.Enabled);
         typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
             .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
-        var graph = F<PumpCurve>(form, "linkedPumpCurve");
+        var graph = Field<PumpCurve>(form, "linkedPumpCurve");
         Assert.True(graph.Visible);
         Assert.Equal(form.Right, graph.Left);
-        var chart = F<ChartControl>(graph, "chartControl");
+        var chart = Field<ChartControl>(graph, "chartControl");
         var pump = (Pump)toolkit.Model.Find(1);
         Assert.Equal(pump.Curve.Select(p => (double)p.Power), Plotted(chart, "Power"));
         Assert.Equal(pump.Curve.Select(p => (double)p.Efficiency), Plotted(chart, "Efficiency"));
         Assert.Equal(pump.Curve.Select(p => (double)p.Flow), chart.Series[0].Points.Cast<SeriesPoint>().Select(p => p.Argument));
 
-        F<ComboBox>(form, "cmbPumps").SelectedIndex = 1;
+        Field<ComboBox>(form, "cmbPumps").SelectedIndex = 1;
         var booster = toolkit.Model.PumpPresets[1];
         Assert.Equal(booster.Curve.Select(p => (double)p.Power), Plotted(chart, "Power"));
 
-        ((Button)typeof(VentsimEditForm).GetField("btnOk", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+        Field<Button>(form, "btnOk").PerformClick();
         Assert.True(graph.IsDisposed);
     }
 }

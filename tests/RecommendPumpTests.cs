@@ -1,30 +1,25 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using Pumpsim;
 using VentsimObjects;
 using VuiUtils;
 using Xunit;
+using static TestHost;
 
 public class RecommendPumpTests
 {
     static RecommendPump Open(float targetFlow, float targetHead)
     {
-        var toolkit = new VentsimToolkit();
-        toolkit.LoadModel(Path.Combine(Path.GetDirectoryName(typeof(Welcome).Assembly.Location), Welcome.ExampleModelFileName));
+        var toolkit = ExampleToolkit();
         var dialog = new RecommendPump(toolkit, targetFlow, targetHead);
         dialog.Show();
         return dialog;
     }
 
-    static T F<T>(RecommendPump dialog, string name) =>
-        (T)typeof(RecommendPump).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
-
     static List<RecommendedPump> Rows(RecommendPump dialog) =>
-        ((IEnumerable<RecommendedPump>)F<GridView>(dialog, "gridView1").GridControl.DataSource).ToList();
+        ((IEnumerable<RecommendedPump>)Field<GridView>(dialog, "gridView1").GridControl.DataSource).ToList();
 
     static string Names(RecommendPump dialog) => string.Join(", ", Rows(dialog).Select(p => p.PumpPreset.Name));
 
@@ -32,24 +27,24 @@ public class RecommendPumpTests
     public void ListsFiltersSortsPreselectsAndReturnsThePump()
     {
         using var dialog = Open(0.15f, 40);
-        var view = F<GridView>(dialog, "gridView1");
+        var view = Field<GridView>(dialog, "gridView1");
         Assert.Equal("NF 080-25, EG 200-30, NF 150-40, WB 100-60", Names(dialog));
         Assert.Equal("NF 150-40", dialog.SelectedPump.PumpPreset.Name);
         Assert.Equal(new[] { 2 }, view.GetSelectedRows());
 
-        F<TextBox>(dialog, "txtHead").Text = "40";
+        Field<TextBox>(dialog, "txtHead").Text = "40";
         Assert.Equal("NF 150-40, WB 100-60", Names(dialog));
-        F<TextBox>(dialog, "txtFlow").Text = "0.15";
+        Field<TextBox>(dialog, "txtFlow").Text = "0.15";
         Assert.Equal("NF 150-40", Names(dialog));
-        F<ComboBox>(dialog, "cmbPumpManufacturer").Text = "Northfield";
-        F<RadioButton>(dialog, "rdbBelowPressure").Checked = true;
-        F<RadioButton>(dialog, "rdbLessFlow").Checked = true;
-        F<TextBox>(dialog, "txtHead").Text = "40.0";
+        Field<ComboBox>(dialog, "cmbPumpManufacturer").Text = "Northfield";
+        Field<RadioButton>(dialog, "rdbBelowPressure").Checked = true;
+        Field<RadioButton>(dialog, "rdbLessFlow").Checked = true;
+        Field<TextBox>(dialog, "txtHead").Text = "40.0";
         Assert.Equal("NF 080-25, NF 150-40", Names(dialog));
 
         view.ClearSelection();
         view.SelectRow(1);
-        F<Button>(dialog, "btnOK").PerformClick();
+        Field<Button>(dialog, "btnOK").PerformClick();
         Assert.Equal(DialogResult.OK, dialog.DialogResult);
         Assert.Equal("NF 150-40", dialog.SelectedPump.PumpPreset.Name);
     }
@@ -59,8 +54,8 @@ public class RecommendPumpTests
     {
         // At half the flow and a quarter of the head of a curve point the pump runs at half speed.
         using var dialog = Open(0, 0);
-        F<TextBox>(dialog, "txtHead").Text = "7.5";
-        F<TextBox>(dialog, "txtFlow").Text = "0.1";
+        Field<TextBox>(dialog, "txtHead").Text = "7.5";
+        Field<TextBox>(dialog, "txtFlow").Text = "0.1";
         var row = Rows(dialog).Single(p => p.PumpPreset.Name == "EG 200-30");
         Assert.Equal(50, row.Percentage, 3);
         Assert.Equal(100, row.Efficiency);
@@ -78,16 +73,16 @@ public class RecommendPumpTests
     {
         using var dialog = Open(0.3f, 10);
         Assert.Null(dialog.SelectedPump);
-        Assert.Empty(F<GridView>(dialog, "gridView1").GetSelectedRows());
-        F<Button>(dialog, "btnOK").PerformClick();
+        Assert.Empty(Field<GridView>(dialog, "gridView1").GetSelectedRows());
+        Field<Button>(dialog, "btnOK").PerformClick();
         Assert.Equal(DialogResult.None, dialog.DialogResult);
         Assert.True(dialog.Visible);
         Assert.Null(dialog.SelectedPump);
 
-        F<TextBox>(dialog, "txtFlow").Text = "0.15";
+        Field<TextBox>(dialog, "txtFlow").Text = "0.15";
         Assert.Equal(2, Rows(dialog).Count);
-        F<Button>(dialog, "btnClear").PerformClick();
-        Assert.Equal("", F<TextBox>(dialog, "txtFlow").Text + F<TextBox>(dialog, "txtHead").Text);
+        Field<Button>(dialog, "btnClear").PerformClick();
+        Assert.Equal("", Field<TextBox>(dialog, "txtFlow").Text + Field<TextBox>(dialog, "txtHead").Text);
         Assert.Equal(4, Rows(dialog).Count);
     }
 }

@@ -1,24 +1,19 @@
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraCharts;
 using Main.tools;
 using Pumpsim;
 using VuiUtils;
 using Xunit;
+using static TestHost;
 
 public class ReferenceTankTests
 {
-    static T Field<T>(object form, string name, System.Type type = null) =>
-        (T)(type ?? typeof(ReferenceTank)).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-
-    static Button Button(ReferenceTank form, string name) => Field<Button>(form, name, typeof(VentsimEditForm));
+    static Button Button(ReferenceTank form, string name) => Field<Button>(form, name);
 
     static VentsimToolkit Host()
     {
-        var toolkit = new VentsimToolkit();
-        toolkit.LoadModel(Path.Combine(Path.GetDirectoryName(typeof(ReferenceTank).Assembly.Location), Welcome.ExampleModelFileName));
+        var toolkit = ExampleToolkit();
         Program.AddWindows(new MainForm(toolkit), toolkit);
         return toolkit;
     }

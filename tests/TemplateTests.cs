@@ -6,6 +6,7 @@ using Pumpsim;
 using VentsimObjects;
 using VuiUtils;
 using Xunit;
+using static TestHost;
 
 public class TemplateTests
 {
@@ -33,7 +34,7 @@ public class TemplateTests
     }
 
     static void Click(Form form, string button) =>
-        ((Button)form.GetType().GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+        Field<Button>(form, button).PerformClick();
 
     static void Edit(Form form, Edited edited) =>
         typeof(VentsimForm).GetProperty("SelectedObject", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, edited);
@@ -75,6 +76,6 @@ public class TemplateTests
         toolkit.NewModel();
         dynamics.Close();
         Assert.False(dynamics.Visible);
-        Assert.Same(typeof(Dynamics).GetField("di", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dynamics), toolkit.Model.DynamicInfo);
+        Assert.Same(Field<object>(dynamics, "di"), toolkit.Model.DynamicInfo);
     }
 }

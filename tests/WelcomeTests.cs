@@ -1,17 +1,14 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Main.tools;
 using Pumpsim;
 using VuiUtils;
 using Xunit;
+using static TestHost;
 
 public class WelcomeTests
 {
-    static T Field<T>(Welcome welcome, string name) =>
-        (T)typeof(Welcome).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(welcome);
-
     static Button Button(Welcome welcome, string name) => Field<Button>(welcome, name);
 
     [Fact]
