@@ -15,24 +15,16 @@ public class CalculatorTests
         var toolkit = new VentsimToolkit();
         toolkit.NewModel();
         toolkit.Model.Pumps.Add(pump);
-        var main = new MainForm(toolkit);
-        Program.AddWindows(main, toolkit);
-        main.Show();
+        var main = MainWindow(toolkit);
         main.ObjectList.SelectedItem = pump;
         return main;
-    }
-
-    static T Open<T>(MainForm main, string item) where T : Form
-    {
-        ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().First(i => i.Text == item).PerformClick();
-        return main.OwnedForms.OfType<T>().Last();
     }
 
     [Fact]
     public void OpensOnTheSelectedConduitAndConverts()
     {
         using var main = Host(new Pump { ID = 100, Diameter = 10, Resistance = 100 });
-        var calculator = Open<Calculator>(main, "Calculator");
+        var calculator = OpenFromMenu<Calculator>(main, "Calculator");
         Assert.Equal("10", Field<TextBox>(calculator, "txtDiameter").Text);
         Assert.Equal("3.048", Field<Label>(calculator, "lblDiameterResult").Text);
         Assert.Equal("18.9394", Field<Label>(calculator, "lblResistanceResult").Text);
@@ -51,7 +43,7 @@ public class CalculatorTests
         // follows the typed resistance.
         var pump = new Pump { ID = 101, Diameter = 1, Resistance = (float)(4 / Math.PI) };
         using var main = Host(pump);
-        var dialog = Open<CalculateAquiferResistance>(main, "Calculate aquifer resistance");
+        var dialog = OpenFromMenu<CalculateAquiferResistance>(main, "Calculate aquifer resistance");
         var resistance = Field<TextBox>(dialog, "textBoxResistance");
         var diameter = Field<TextBox>(dialog, "textBoxDiameter");
         resistance.Text = "2";

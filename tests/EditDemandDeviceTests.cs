@@ -14,12 +14,9 @@ public class EditDemandDeviceTests
     internal static (VentsimToolkit Toolkit, T Form) Open<T>(string item, int id) where T : Form
     {
         var toolkit = ExampleToolkit();
-        var main = new MainForm(toolkit);
-        Program.AddWindows(main, toolkit);
-        main.Show();
+        var main = MainWindow(toolkit);
         toolkit.Selection.Add(id);
-        ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
-        return (toolkit, Application.OpenForms.OfType<T>().Last());
+        return (toolkit, OpenFromMenu<T>(main, item));
     }
 
     internal static T Get<T>(Form form, string name) where T : Control =>

@@ -13,12 +13,9 @@ public class EditScenarioTests
     static EditScenario Open(VentsimToolkit toolkit, params int[] selection)
     {
         toolkit.LoadModel(ExampleModelPath);
-        var mainForm = new MainForm(toolkit);
-        Program.AddWindows(mainForm, toolkit);
+        var mainForm = MainWindow(toolkit);
         toolkit.Selection.AddRange(selection);
-        mainForm.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
-            .First(i => i.Text == "Edit scenarios").PerformClick();
-        return Application.OpenForms.OfType<EditScenario>().Single();
+        return OpenFromMenu<EditScenario>(mainForm, "Edit scenarios");
     }
 
     static int[] VisibleRows(DataGridView grid) =>

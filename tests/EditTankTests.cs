@@ -24,12 +24,7 @@ public class EditTankTests
         toolkit.NewModel();
         toolkit.Model.StorageTanks.Add(new WaterSource { ID = 500, Name = "Tank" });
         toolkit.Selection.Add(500);
-        var mainForm = new MainForm(toolkit);
-        Program.AddWindows(mainForm, toolkit);
-        mainForm.Show();
-        var menu = (ToolStripMenuItem)mainForm.MainMenuStrip.Items[0];
-        menu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Edit tank").PerformClick();
-        return Application.OpenForms.OfType<EditTank>().Last();
+        return OpenFromMenu<EditTank>(MainWindow(toolkit), "Edit tank");
     }
 
     [Fact]

@@ -28,9 +28,7 @@ public class ImportKmlTypeTests
         File.WriteAllText(path, Kml);
         toolkit.NewModel();
         toolkit.Model.Pumps.Add(new Pump { ID = 7, Name = "Main pump" });
-        var mainForm = new MainForm(toolkit);
-        Program.AddWindows(mainForm, toolkit);
-        mainForm.Show();
+        MainWindow(toolkit);
         var dialog = new ImportKmlType(toolkit, path);
         dialog.Show();
         return dialog;

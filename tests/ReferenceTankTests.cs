@@ -23,9 +23,7 @@ public class ReferenceTankTests
     {
         toolkit.Selection.Clear();
         toolkit.Selection.AddRange(ids);
-        var windows = (ToolStripMenuItem)MainForm.Instance.MainMenuStrip.Items[0];
-        windows.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Reference tank").PerformClick();
-        return Application.OpenForms.OfType<ReferenceTank>().Last();
+        return OpenFromMenu<ReferenceTank>(MainForm.Instance, "Reference tank");
     }
 
     [Fact]

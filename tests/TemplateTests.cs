@@ -19,19 +19,6 @@ public class TemplateTests
         public void ApplyRollback() => this.RolledBack++;
     }
 
-    static MainForm Host(VentsimToolkit toolkit)
-    {
-        var main = new MainForm(toolkit);
-        Program.AddWindows(main, toolkit);
-        main.Show();
-        return main;
-    }
-
-    static T Open<T>(MainForm main, string item) where T : Form
-    {
-        ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().First(i => i.Text == item).PerformClick();
-        return main.OwnedForms.OfType<T>().Last();
-    }
 
     static void Click(Form form, string button) =>
         Field<Button>(form, button).PerformClick();
@@ -44,9 +31,9 @@ public class TemplateTests
     {
         var toolkit = new VentsimToolkit();
         toolkit.NewModel();
-        using var main = Host(toolkit);
+        using var main = MainWindow(toolkit);
         var edited = new Edited();
-        var template = Open<Template>(main, "Template");
+        var template = OpenFromMenu<Template>(main, "Template");
         Edit(template, edited);
         var box = new TextBox();
         template.Controls.Add(box);
@@ -57,7 +44,7 @@ public class TemplateTests
         Assert.Equal("new", edited.Name);
         Assert.Equal(0, edited.RolledBack);
 
-        template = Open<Template>(main, "Template");
+        template = OpenFromMenu<Template>(main, "Template");
         Edit(template, edited);
         Click(template, "btnCancel");
         Assert.False(template.Visible);
@@ -68,8 +55,8 @@ public class TemplateTests
     public void ClosingSavesAndAFailedSaveKeepsItOpen()
     {
         var toolkit = new VentsimToolkit();
-        using var main = Host(toolkit);
-        var dynamics = Open<Dynamics>(main, "Dynamics");
+        using var main = MainWindow(toolkit);
+        var dynamics = OpenFromMenu<Dynamics>(main, "Dynamics");
         dynamics.Close();
         Assert.True(dynamics.Visible);
 

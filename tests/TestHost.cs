@@ -1,6 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
+using Main.tools;
 using Pumpsim;
 using VuiUtils;
 
@@ -23,6 +26,27 @@ static class TestHost
         var toolkit = new VentsimToolkit();
         toolkit.LoadModel(ExampleModelPath);
         return toolkit;
+    }
+
+    /// <summary>
+    /// Gets the host main window over the toolkit, with the program's menu, shown.
+    /// </summary>
+    public static MainForm MainWindow(VentsimToolkit toolkit)
+    {
+        var main = new MainForm(toolkit);
+        Program.AddWindows(main, toolkit);
+        main.Show();
+        return main;
+    }
+
+    /// <summary>
+    /// Clicks an item of the host main window's menu and gets the newest window of the kind it opens.
+    /// </summary>
+    public static T OpenFromMenu<T>(MainForm main, string item)
+        where T : Form
+    {
+        ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
+        return Application.OpenForms.OfType<T>().Last();
     }
 
     /// <summary>
