@@ -94,14 +94,9 @@ internal static class Program
                 import.ShowDialog(mainForm);
             }
         });
-        mainForm.AddWindow("Edit demand device", () => { var form = new EditDemandDevice(toolkit, mainForm.Handle); form.DataInitialise(toolkit.Selection.ToList()); form.Show(); });
-        mainForm.AddWindow("Edit valve", () => { var form = new EditValve(toolkit, mainForm.Handle); form.DataInitialise(toolkit.Selection.ToList()); form.Show(); });
-        mainForm.AddWindow("Edit tank", () =>
-        {
-            var editTank = new EditTank(toolkit, mainForm.Handle);
-            editTank.DataInitialise(toolkit.Selection.ToList());
-            editTank.Show();
-        });
+        mainForm.AddWindow("Edit demand device", () => ShowEditForm(new EditDemandDevice(toolkit, mainForm.Handle), toolkit.Selection.ToList()));
+        mainForm.AddWindow("Edit valve", () => ShowEditForm(new EditValve(toolkit, mainForm.Handle), toolkit.Selection.ToList()));
+        mainForm.AddWindow("Edit tank", () => ShowEditForm(new EditTank(toolkit, mainForm.Handle), toolkit.Selection.ToList()));
         mainForm.AddWindow("Calculator", () => new Calculator(toolkit).Show(mainForm));
         mainForm.AddWindow("Calculate aquifer resistance", () => OpenCalculateAquiferResistance(mainForm, toolkit));
         mainForm.AddWindow("Template", () =>
@@ -114,7 +109,7 @@ internal static class Program
         mainForm.AddWindow("Dynamic data", () => new DynamicData(toolkit, 0).Show(mainForm));
         mainForm.AddWindow("Pipe optimiser graph", () => new GraphPipeOptimizer(toolkit, new PipeOptimise()).Show(mainForm));
         mainForm.AddWindow("Simulation", () => new Simulation(toolkit).Show(mainForm));
-        mainForm.AddWindow("Reference tank", () => { var form = new ReferenceTank(toolkit, mainForm.Handle); form.DataInitialise(new List<int>()); form.Show(); });
+        mainForm.AddWindow("Reference tank", () => ShowEditForm(new ReferenceTank(toolkit, mainForm.Handle), new List<int>()));
         mainForm.AddWindow("Pump editor", () =>
         {
             var pumps = toolkit.Selection.Where(id => toolkit.Model.Find(id) is Pump).ToList();
@@ -128,6 +123,15 @@ internal static class Program
             form.DataInitialise(pumps);
             form.ShowDialog(mainForm);
         });
+    }
+
+    /// <summary>
+    /// Shows an edit window on the objects to edit, as the host does.
+    /// </summary>
+    static void ShowEditForm(VentsimEditForm form, List<int> selection)
+    {
+        form.DataInitialise(selection);
+        form.Show();
     }
 
     /// <summary>
