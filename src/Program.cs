@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Main.tools;
 using Pumpsim.Startup;
 using VentsimObjects;
+using VentsimObjects.PipeSim;
 using VuiUtils;
 
 namespace Pumpsim;
@@ -68,7 +69,7 @@ internal static class Program
     internal static void AddWindows(MainForm mainForm, VentsimToolkit toolkit)
     {
         mainForm.AddWindow("Tank diagram", () => new Form { Text = "Tank diagram", Width = 500, Height = 600, Controls = { new TankDiagram { Dock = DockStyle.Fill } } }.Show());
-        mainForm.AddWindow("Aquifer presets", () => new PresetAquifer(toolkit, toolkit.Selection.Count > 0 ? toolkit.Model.Find(toolkit.Selection[0]) as WaterSource : null).ShowDialog(mainForm));
+        mainForm.AddWindow("Aquifer presets", () => new PresetAquifer(toolkit, toolkit.Model.Aquifers.Aquifers.Find(a => toolkit.Selection.Contains(a.ID))).ShowDialog(mainForm));
         mainForm.AddWindow("Recommend pump", () =>
         {
             var pump = toolkit.Selection.Count > 0 ? toolkit.Model.Find(toolkit.Selection[0]) as Pump : null;
@@ -94,8 +95,16 @@ internal static class Program
                 import.ShowDialog(mainForm);
             }
         });
-        mainForm.AddWindow("Edit demand device", () => ShowEditForm(new EditDemandDevice(toolkit, mainForm.Handle), toolkit.Selection.ToList()));
-        mainForm.AddWindow("Edit valve", () => ShowEditForm(new EditValve(toolkit, mainForm.Handle), toolkit.Selection.ToList()));
+        mainForm.AddWindow("Edit demand device", () =>
+        {
+            if (TrySelected<DemandDevice>(mainForm, toolkit, "demand devices", out var devices))
+                ShowEditForm(new EditDemandDevice(toolkit, mainForm.Handle), devices);
+        });
+        mainForm.AddWindow("Edit valve", () =>
+        {
+            if (TrySelected<Valve>(mainForm, toolkit, "valves", out var valves))
+                ShowEditForm(new EditValve(toolkit, mainForm.Handle), valves);
+        });
         mainForm.AddWindow("Edit tank", () => ShowEditForm(new EditTank(toolkit, mainForm.Handle), toolkit.Selection.ToList()));
         mainForm.AddWindow("Calculator", () => new Calculator(toolkit).Show(mainForm));
         mainForm.AddWindow("Calculate aquifer resistance", () => OpenCalculateAquiferResistance(mainForm, toolkit));
@@ -112,17 +121,25 @@ internal static class Program
         mainForm.AddWindow("Reference tank", () => ShowEditForm(new ReferenceTank(toolkit, mainForm.Handle), new List<int>()));
         mainForm.AddWindow("Pump editor", () =>
         {
-            var pumps = toolkit.Selection.Where(id => toolkit.Model.Find(id) is Pump).ToList();
-            if (pumps.Count == 0)
-            {
-                mainForm.StatusText = "Select one or more pumps to edit";
+            if (!TrySelected<Pump>(mainForm, toolkit, "pumps", out var pumps))
                 return;
-            }
 
             using var form = new EditWithPumpCurve(toolkit, mainForm.Handle);
             form.DataInitialise(pumps);
             form.ShowDialog(mainForm);
         });
+    }
+
+    /// <summary>
+    /// Gets the selected objects of one kind, as the host hands an edit window only objects of its
+    /// kind; with none, says in the status bar what to select.
+    /// </summary>
+    static bool TrySelected<T>(MainForm mainForm, VentsimToolkit toolkit, string kind, out List<int> ids)
+    {
+        ids = toolkit.Selection.Where(id => toolkit.Model.Find(id) is T).ToList();
+        if (ids.Count == 0)
+            mainForm.StatusText = $"Select one or more {kind} to edit";
+        return ids.Count > 0;
     }
 
     /// <summary>
@@ -142,7 +159,10 @@ internal static class Program
     {
         var conduit = toolkit.SelectedConduit();
         if (conduit == null)
+        {
+            mainForm.StatusText = "Select a conduit to calculate its aquifer resistance";
             return;
+        }
 
         var dialog = new CalculateAquiferResistance(toolkit, conduit.Diameter, conduit.Area, conduit.Resistance);
         dialog.FormClosed += (sender, e) =>

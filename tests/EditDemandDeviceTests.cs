@@ -55,6 +55,20 @@ public class EditDemandDeviceTests
     }
 
     [Fact]
+    public void OpensNothingOnAValve()
+    {
+        var toolkit = ExampleToolkit();
+        using var main = MainWindow(toolkit);
+        toolkit.Selection.Add(310);
+        var devices = toolkit.Model.DemandDevices.ToList();
+        var presets = toolkit.Model.ValvePresets.ToList();
+        ClickMenu(main, "Edit demand device");
+        Assert.DoesNotContain(Application.OpenForms.OfType<EditDemandDevice>(), f => f.Visible);
+        Assert.Equal(devices, toolkit.Model.DemandDevices);
+        Assert.Equal(presets, toolkit.Model.ValvePresets);
+    }
+
+    [Fact]
     public void DebrisFilterBoxEnablesItsAreaBox()
     {
         var (_, form) = Open<EditDemandDevice>("Edit demand device", 300);

@@ -45,9 +45,15 @@ static class TestHost
     public static T OpenFromMenu<T>(MainForm main, string item)
         where T : Form
     {
-        ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
+        ClickMenu(main, item);
         return Application.OpenForms.OfType<T>().Last();
     }
+
+    /// <summary>
+    /// Clicks an item of the host main window's menu.
+    /// </summary>
+    public static void ClickMenu(MainForm main, string item) =>
+        ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
 
     /// <summary>
     /// Gets a private field of an object, declared by its class or a base class.
