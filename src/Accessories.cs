@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 
 using VuiUtils;
@@ -30,12 +31,12 @@ internal class Accessories : VentsimEditDialog
     }
 
     /// <summary>
-    /// The pumps-and-fans configuration being edited
+    /// The pumps-and-fans configuration being edited: copies of the given entries
     /// </summary>
     public BindingList<ConfigPumpsandFans> ConfigPumpsAndFans
     {
         get => this.grdConfig.DataSource as BindingList<ConfigPumpsandFans>;
-        set => this.grdConfig.DataSource = value;
+        set => this.grdConfig.DataSource = new BindingList<ConfigPumpsandFans>(value.Select(c => new ConfigPumpsandFans { Name = c.Name, Curve = c.Curve }).ToList());
     }
 
     /// <summary>
@@ -68,6 +69,7 @@ internal class Accessories : VentsimEditDialog
         // 
         // grdConfig
         // 
+        this.grdConfig.AllowUserToAddRows = false;
         this.grdConfig.Location = new System.Drawing.Point(12, 12);
         this.grdConfig.Name = "grdConfig";
         this.grdConfig.Size = new System.Drawing.Size(300, 200);

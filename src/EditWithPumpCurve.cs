@@ -142,6 +142,9 @@ namespace Pumpsim
 
                 base.DataInitialise(selection, updateSelection, applyIfDirty);
 
+                // The pumps combo opens on the (first) selected pump's own preset
+                cmbPumps.SelectedItem = Model.PumpPresets.FirstOrDefault(p => p.Index == SelectedPump?.PresetIndex);
+
                 //Get the enum all setup properly
                 if (SelectedIds.Count > 1)
                 {
@@ -230,6 +233,16 @@ namespace Pumpsim
         /// </summary>
         protected override void ApplyChanges()
         {
+            PumpPreset preset = GetSelectedPumpPreset();
+            if (preset == null)
+                return;
+
+            // Each selected pump takes the chosen preset and a copy of its curve
+            foreach (Pump pump in SelectedIds.Select(id => Model.Find(id)).OfType<Pump>())
+            {
+                pump.PresetIndex = preset.Index;
+                pump.Curve = preset.Curve.Select(p => new PumpCurvePoint { Flow = p.Flow, Head = p.Head, Power = p.Power, Efficiency = p.Efficiency }).ToList();
+            }
         }
 
         /// <summary>

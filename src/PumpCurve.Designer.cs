@@ -9,8 +9,6 @@ partial class PumpCurve
     private System.ComponentModel.IContainer components = null;
 
     private DevExpress.XtraCharts.ChartControl chartControl;
-    private System.Windows.Forms.ContextMenu chartMenu;
-    private System.Windows.Forms.MenuItem chartMenuItem;
 
     /// <summary>
     /// Moves the editor the graph is linked to
@@ -27,25 +25,12 @@ partial class PumpCurve
     {
             this.components = new System.ComponentModel.Container();
             this.chartControl = new DevExpress.XtraCharts.ChartControl();
-            this.chartMenu = new System.Windows.Forms.ContextMenu();
-            this.chartMenuItem = new System.Windows.Forms.MenuItem();
             this.SuspendLayout();
-            // 
-            // chartMenuItem
-            // 
-            this.chartMenuItem.Text = "Chart options";
-            this.chartMenuItem.Click += new System.EventHandler(this.ChartMenuItem_Click);
-            // 
-            // chartMenu
-            // 
-            this.chartMenu.MenuItems.Add(this.chartMenuItem);
-            this.chartMenu.Popup += new System.EventHandler(this.ChartMenu_Popup);
             // 
             // chartControl
             // 
             this.chartControl.AxisXTitle = "Flow (m\u00B3/s)";
             this.chartControl.AxisYTitle = "Power (kW), Efficiency (%)";
-            this.chartControl.ContextMenu = this.chartMenu;
             this.chartControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chartControl.Name = "chartControl";
             // 

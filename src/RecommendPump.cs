@@ -42,6 +42,11 @@ namespace Pumpsim
             // txt_TextChanged.
             this.txtHead.TextChanged += txt_TextChanged;
             this.txtFlow.TextChanged += txt_TextChanged;
+            this.cmbPumpManufacturer.SelectedIndexChanged += txt_TextChanged;
+            this.rdbBelowPressure.CheckedChanged += txt_TextChanged;
+            this.rdbAbovePressure.CheckedChanged += txt_TextChanged;
+            this.rdbLessFlow.CheckedChanged += txt_TextChanged;
+            this.rdbMoreFlow.CheckedChanged += txt_TextChanged;
             this.btnClear.Click += BtnClear_Click;
             this.gridView1.MouseDown += GridView1_MouseDown;
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -20,6 +21,20 @@ public class EditWithPumpCurveTests
         form.DataInitialise(ids.ToList());
         form.Show();
         return form;
+    }
+
+    // Acts on a modal window of a kind once it shows, as a user would.
+    static void WhenShown<T>(Action<T> act) where T : Form
+    {
+        var timer = new Timer { Interval = 100 };
+        timer.Tick += (s, e) =>
+        {
+            var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal);
+            if (form == null) return;
+            timer.Stop();
+            act(form);
+        };
+        timer.Start();
     }
 
     static void FocusRow(GridControl grid, string preset) =>
@@ -47,24 +62,62 @@ public class EditWithPumpCurveTests
 
         string startedAt = null;
         Accessories dialog = null;
-        var timer = new Timer { Interval = 100 };
-        timer.Tick += (s, e) =>
+        void EditAccessories(string button) => WhenShown<Accessories>(shown =>
         {
-            dialog = Application.OpenForms.OfType<Accessories>().FirstOrDefault();
-            if (dialog == null) return;
-            timer.Stop();
+            dialog = shown;
             startedAt = dialog.SelectedPropertyName;
             dialog.ConfigPumpsAndFans[1].Curve = "Head";
             Field<ListBox>(dialog, "lstPumps").SelectedIndex = 1;
-            Field<Button>(dialog, "btnOK").PerformClick();
-        };
-        timer.Start();
+            Field<Button>(dialog, button).PerformClick();
+        });
+        var config = toolkit.Model.ConfigPumpsAndFans;
+        EditAccessories("btnCancel");
+        Field<Button>(form, "btnAccessories").PerformClick();
+        Assert.Same(config, toolkit.Model.ConfigPumpsAndFans);
+        Assert.Equal(new[] { "Efficiency", "Power" }, config.Select(c => c.Curve));
+        Assert.Equal(2, Field<DataGridView>(dialog, "grdConfig").RowCount);
+
+        EditAccessories("btnOK");
         Field<Button>(form, "btnAccessories").PerformClick();
         Assert.Equal("Main pump", startedAt);
         Assert.Same(dialog.ConfigPumpsAndFans, toolkit.Model.ConfigPumpsAndFans);
         Assert.Equal("Head", toolkit.Model.ConfigPumpsAndFans[1].Curve);
         Assert.Equal("Booster pump", Field<ComboBox>(form, "cmbPumps").Text);
         Assert.Equal("Head", Field<ComboBox>(form, "cmbPumpCurves").Text);
+    }
+
+    [Fact]
+    public void OkSetsTheChosenPresetOnTheSelectedPumpsAndCancelChangesNothing()
+    {
+        var toolkit = ExampleToolkit();
+        using var main = MainWindow(toolkit);
+        var pumps = toolkit.Model.Pumps;
+        var presets = toolkit.Model.PumpPresets;
+        int openedOn = -1;
+        void Edit(string button, PumpPreset choice, params int[] ids)
+        {
+            toolkit.Selection.Clear();
+            toolkit.Selection.AddRange(ids);
+            WhenShown<EditWithPumpCurve>(form =>
+            {
+                var combo = Field<ComboBox>(form, "cmbPumps");
+                openedOn = (combo.SelectedItem as PumpPreset)?.Index ?? -1;
+                combo.SelectedItem = choice ?? combo.SelectedItem;
+                Field<Button>(form, button).PerformClick();
+            });
+            ClickMenu(main, "Pump editor");
+        }
+
+        Edit("btnCancel", presets[0], 1, 2);
+        Assert.Equal((10, 11), (pumps[0].PresetIndex, pumps[1].PresetIndex));
+        Edit("btnOk", null, 2);
+        Assert.Equal((11, 11), (openedOn, pumps[1].PresetIndex));
+        Edit("btnOk", presets[0], 1);
+        Assert.Equal((0, 11), (pumps[0].PresetIndex, pumps[1].PresetIndex));
+        Assert.Equal(presets[0].Curve.Select(p => p.Head), pumps[0].Curve.Select(p => p.Head));
+        Assert.NotSame(presets[0].Curve[0], pumps[0].Curve[0]);
+        Edit("btnOk", presets[1], 1, 2);
+        Assert.Equal((1, 1), (pumps[0].PresetIndex, pumps[1].PresetIndex));
     }
 
     [Fact]
@@ -114,7 +167,7 @@ public class EditWithPumpCurveTests
     }
 
     [Fact]
-    public void AReservedCharacterInANewPresetNameIsRefused()
+    public void ABlankNameOrAReservedCharacterInANewPresetNameIsRefused()
     {
         var toolkit = ExampleToolkit();
         using var main = new MainForm(toolkit);
@@ -124,6 +177,9 @@ public class EditWithPumpCurveTests
         XtraMessageBox.TestAnswer = DialogResult.OK;
 
         FocusRow(grid, "Spare pump");
+        grid.CurrentCell.Value = " ";
+        Assert.Equal(Resource1.name_contains_reserved_characters, XtraMessageBox.LastText);
+        Assert.Equal("Spare pump", spare.Name);
         grid.CurrentCell.Value = "Spare;pump";
         Assert.Equal(Resource1.name_contains_reserved_characters, XtraMessageBox.LastText);
         Assert.Equal("Spare pump", spare.Name);

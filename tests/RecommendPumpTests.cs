@@ -32,14 +32,14 @@ public class RecommendPumpTests
         Assert.Equal("NF 150-40", dialog.SelectedPump.PumpPreset.Name);
         Assert.Equal(new[] { 2 }, view.GetSelectedRows());
 
-        Field<TextBox>(dialog, "txtHead").Text = "40";
-        Assert.Equal("NF 150-40, WB 100-60", Names(dialog));
-        Field<TextBox>(dialog, "txtFlow").Text = "0.15";
-        Assert.Equal("NF 150-40", Names(dialog));
         Field<ComboBox>(dialog, "cmbPumpManufacturer").Text = "Northfield";
+        Assert.Equal("NF 080-25, NF 150-40", Names(dialog));
+        Field<TextBox>(dialog, "txtHead").Text = "40";
+        Assert.Equal("NF 150-40", Names(dialog));
         Field<RadioButton>(dialog, "rdbBelowPressure").Checked = true;
+        Assert.Equal("NF 080-25, NF 150-40", Names(dialog));
+        Field<TextBox>(dialog, "txtFlow").Text = "0.15";
         Field<RadioButton>(dialog, "rdbLessFlow").Checked = true;
-        Field<TextBox>(dialog, "txtHead").Text = "40.0";
         Assert.Equal("NF 080-25, NF 150-40", Names(dialog));
 
         view.ClearSelection();

@@ -16,11 +16,11 @@ public partial class MainForm
     public static readonly char[] ReservedNameCharacters = { '\'', '"', ';', '|', '\\' };
 
     /// <summary>
-    /// Checks that a name holds none of the characters the host's store reserves.
+    /// Checks that a name is not blank and holds none of the characters the host's store reserves.
     /// </summary>
     /// <param name="name">The name.</param>
     /// <returns>True when the store can take the name.</returns>
-    public bool ValidateNameForDatabase(string name) => name != null && name.IndexOfAny(ReservedNameCharacters) < 0;
+    public bool ValidateNameForDatabase(string name) => !string.IsNullOrWhiteSpace(name) && name.IndexOfAny(ReservedNameCharacters) < 0;
 
     /// <summary>
     /// Takes the new name of a preset: the status bar tells it.

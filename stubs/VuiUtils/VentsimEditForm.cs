@@ -31,7 +31,7 @@ public partial class VentsimEditForm : VentsimForm
     public VentsimEditForm()
     {
         this.btnOk = new Button { Text = "OK" };
-        this.btnCancel = new Button { Text = "Cancel" };
+        this.btnCancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
         this.btnApply = new Button { Text = "Apply" };
         var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34, FlowDirection = FlowDirection.RightToLeft };
         buttons.Controls.Add(this.btnCancel);
