@@ -316,13 +316,19 @@ namespace Pumpsim
                     }
                 });
 
-                this.Toolkit.Model.SettingsReporting.SelectedScenarioByNode = (int)this.cbb_FacilityScenario.SelectedItem;
+                if (this.cbb_FacilityScenario.SelectedItem != null)
+                {
+                    this.Toolkit.Model.SettingsReporting.SelectedScenarioByNode = (int)this.cbb_FacilityScenario.SelectedItem;
+                }
 
-                // Node scenarios are set from both combos only when a scenario other than the base
-                // case is current; otherwise they are reset to 0.
+                // Node scenarios are set from both combos, when both hold a choice, only when a
+                // scenario other than the base case is current; otherwise they are reset to 0.
                 if (this.selectedMultipleScenario != 0)
                 {
-                    this.Toolkit.Model.SettingsReporting.SetNodeScenarios((int)this.cbb_ConduitScenario.SelectedItem, (int)this.cbb_FacilityScenario.SelectedItem);
+                    if (this.cbb_ConduitScenario.SelectedItem != null && this.cbb_FacilityScenario.SelectedItem != null)
+                    {
+                        this.Toolkit.Model.SettingsReporting.SetNodeScenarios((int)this.cbb_ConduitScenario.SelectedItem, (int)this.cbb_FacilityScenario.SelectedItem);
+                    }
                 }
                 else
                 {
@@ -351,11 +357,14 @@ namespace Pumpsim
                     }
                 });
 
-                this.Toolkit.Model.SettingsReporting.SelectedScenarioByConduit = (int)this.cbb_ConduitScenario.SelectedItem;
+                if (this.cbb_ConduitScenario.SelectedItem != null)
+                {
+                    this.Toolkit.Model.SettingsReporting.SelectedScenarioByConduit = (int)this.cbb_ConduitScenario.SelectedItem;
+                }
 
                 // The conduit's scenario volume and events are updated only for a non-base
-                // scenario, and this relies on filterForConduit being set.
-                if (this.selectedMultipleScenario != 0)
+                // scenario, and only when a conduit is filtered.
+                if (this.selectedMultipleScenario != 0 && this.filterForConduit != null)
                 {
                     var id = this.filterForConduit.ID;
                     this.Toolkit.Model.SettingsReporting.SetScenarioVolumeAndEvents(id, this.selectedMultipleScenario);

@@ -84,4 +84,43 @@ public class EditScenarioTests
         Assert.Equal(2, told);
         MainForm.Instance.Close();
     }
+
+    [Fact]
+    public void EachReportingOptionCanBeChosenWithOrWithoutAConduit()
+    {
+        foreach (var selection in new[] { new int[0], new[] { 1 } })
+        {
+            var toolkit = new VentsimToolkit();
+            var dialog = Open(toolkit, selection);
+            Field<TabControl>(dialog, "tbcScenarioSelection").SelectedTab = Field<TabPage>(dialog, "tbpReporting");
+            var settings = toolkit.Model.SettingsReporting;
+            foreach (var option in new[] { "rdb_Node", "rdb_Conduit", "rdb_EntireProject" })
+            {
+                Field<RadioButton>(dialog, option).Checked = true;
+                var scenario = option == "rdb_Node" ? settings.SelectedScenarioByNode : option == "rdb_Conduit" ? settings.SelectedScenarioByConduit : settings.SelectedScenarioEntireNetwork;
+                Assert.Equal((option == "rdb_Conduit", option == "rdb_Node"), (settings.SelectedByConduit, settings.SelectedByNode));
+                Assert.StartsWith($"Scenario {scenario} (", Field<Control>(dialog, "nvmrSummaryGraph1").Text);
+            }
+
+            dialog.Close();
+            MainForm.Instance.Close();
+        }
+    }
+
+    [Fact]
+    public void CancelPutsBackTheReportingSettings()
+    {
+        var toolkit = new VentsimToolkit();
+        var dialog = Open(toolkit);
+        var settings = toolkit.Model.SettingsReporting;
+        (bool, bool, int) Reporting() => (settings.SelectedByConduit, settings.SelectedByNode, settings.SelectedScenarioByNode);
+        var opened = Reporting();
+        Field<TabControl>(dialog, "tbcScenarioSelection").SelectedTab = Field<TabPage>(dialog, "tbpReporting");
+        Field<RadioButton>(dialog, "rdb_Node").Checked = true;
+        Assert.NotEqual(opened, Reporting());
+        Field<Button>(dialog, "btnCancel").PerformClick();
+        Assert.False(dialog.Visible);
+        Assert.Equal(opened, Reporting());
+        MainForm.Instance.Close();
+    }
 }

@@ -43,13 +43,13 @@ public class SummaryGraph : UserControl
 
     /// <summary>
     /// Shows the outputs of the scenario: a title line, then one labelled bar per output. The
-    /// text of the control holds the same lines.
+    /// text of the control holds the same lines. Before it is initialised the graph shows nothing.
     /// </summary>
     public void UpdateGraph()
     {
         var index = this.scenario + 1;
-        var scenarios = this.toolkit.Model.Scenarios;
-        var shown = this.scenario >= 0 && index < scenarios.Count;
+        var scenarios = this.toolkit?.Model.Scenarios;
+        var shown = scenarios != null && this.scenario >= 0 && index < scenarios.Count;
         this.title = shown ? $"Scenario {this.scenario} ({scenarios[index].ScenarioName})" : string.Empty;
         this.results = shown ? this.outputs.For(index) : new List<ScenarioResult>();
         this.Text = string.Join("\n", new[] { this.title }.Concat(this.results.Select(r => $"{r.Name}: {r.Value}")));

@@ -1,6 +1,7 @@
 // Stand-in for the host application's toolkit: holds the model (read from one XML file) and the
 // selection that the host main window's list sets.
 using System.Collections.Generic;
+using System.Linq;
 using Main.tools;
 using VentsimObjects;
 
@@ -49,6 +50,12 @@ public partial class VentsimToolkit : IVentsimToolkit
     {
         this.Model = VentsimModel.Load(path);
         this.ModelPath = path;
+        if (this.Model.Scenarios.Any(s => s.Results.Count > 0))
+        {
+            // A model that holds results has scenario data.
+            this.Model.VentsimModelManager.DataGraph.scenarioData = this.Model.Outputs;
+        }
+
         this.Selection.Clear();
     }
 }
