@@ -18,6 +18,10 @@ public class EditScenarioTests
         return OpenFromMenu<EditScenario>(mainForm, "Edit scenarios");
     }
 
+    // Shows the reporting tab, as a user clicks it.
+    static void ShowReporting(EditScenario dialog) =>
+        Field<TabControl>(dialog, "tbcScenarioSelection").SelectedTab = Field<TabPage>(dialog, "tbpReporting");
+
     static int[] VisibleRows(DataGridView grid) =>
         grid.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => r.Index).ToArray();
 
@@ -54,20 +58,20 @@ public class EditScenarioTests
     {
         var toolkit = new VentsimToolkit();
         var dialog = Open(toolkit);
-        Field<TabControl>(dialog, "tbcScenarioSelection").SelectedTab = Field<TabPage>(dialog, "tbpReporting");
+        ShowReporting(dialog);
         var settings = toolkit.Model.SettingsReporting;
         Assert.True(Field<RadioButton>(dialog, "rdb_EntireProject").Checked);
         Assert.True(toolkit.Model.ShowFullProject);
         Assert.False(settings.SelectedByConduit || settings.SelectedByNode);
         Assert.StartsWith("Scenario 0 (Wet season)\nTotal flow (L/s): 55", Field<Control>(dialog, "nvmrSummaryGraph1").Text);
         Field<TabControl>(dialog, "tbcScenarioSelection").SelectedIndex = 0;
-        Field<TabControl>(dialog, "tbcScenarioSelection").SelectedTab = Field<TabPage>(dialog, "tbpReporting");
+        ShowReporting(dialog);
         Assert.True(Field<RadioButton>(dialog, "rdb_EntireProject").Checked);
         dialog.Close();
         MainForm.Instance.Close();
 
         dialog = Open(toolkit, 1);
-        Field<TabControl>(dialog, "tbcScenarioSelection").SelectedTab = Field<TabPage>(dialog, "tbpReporting");
+        ShowReporting(dialog);
         settings = toolkit.Model.SettingsReporting;
         Assert.True(Field<RadioButton>(dialog, "rdb_Conduit").Checked);
         Assert.False(toolkit.Model.ShowFullProject);
@@ -92,7 +96,7 @@ public class EditScenarioTests
         {
             var toolkit = new VentsimToolkit();
             var dialog = Open(toolkit, selection);
-            Field<TabControl>(dialog, "tbcScenarioSelection").SelectedTab = Field<TabPage>(dialog, "tbpReporting");
+            ShowReporting(dialog);
             var settings = toolkit.Model.SettingsReporting;
             foreach (var option in new[] { "rdb_Node", "rdb_Conduit", "rdb_EntireProject" })
             {
@@ -115,7 +119,7 @@ public class EditScenarioTests
         var settings = toolkit.Model.SettingsReporting;
         (bool, bool, int) Reporting() => (settings.SelectedByConduit, settings.SelectedByNode, settings.SelectedScenarioByNode);
         var opened = Reporting();
-        Field<TabControl>(dialog, "tbcScenarioSelection").SelectedTab = Field<TabPage>(dialog, "tbpReporting");
+        ShowReporting(dialog);
         Field<RadioButton>(dialog, "rdb_Node").Checked = true;
         Assert.NotEqual(opened, Reporting());
         Field<Button>(dialog, "btnCancel").PerformClick();
