@@ -142,8 +142,9 @@ namespace Pumpsim
 
                 base.DataInitialise(selection, updateSelection, applyIfDirty);
 
-                // The pumps combo opens on the (first) selected pump's own preset
-                cmbPumps.SelectedItem = Model.PumpPresets.FirstOrDefault(p => p.Index == SelectedPump?.PresetIndex);
+                // The pumps combo opens on the preset that all the selected pumps share, else on none
+                List<int> presetIndexes = SelectedIds.Select(id => Model.Find(id)).OfType<Pump>().Select(p => p.PresetIndex).Distinct().ToList();
+                cmbPumps.SelectedItem = Model.PumpPresets.FirstOrDefault(p => presetIndexes.Count == 1 && p.Index == presetIndexes[0]);
 
                 //Get the enum all setup properly
                 if (SelectedIds.Count > 1)

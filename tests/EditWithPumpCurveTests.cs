@@ -110,6 +110,8 @@ public class EditWithPumpCurveTests
 
         Edit("btnCancel", presets[0], 1, 2);
         Assert.Equal((10, 11), (pumps[0].PresetIndex, pumps[1].PresetIndex));
+        Edit("btnOk", null, 1, 2);
+        Assert.Equal((-1, 10, 11), (openedOn, pumps[0].PresetIndex, pumps[1].PresetIndex));
         Edit("btnOk", null, 2);
         Assert.Equal((11, 11), (openedOn, pumps[1].PresetIndex));
         Edit("btnOk", presets[0], 1);
