@@ -143,7 +143,7 @@ namespace Pumpsim
                 base.DataInitialise(selection, updateSelection, applyIfDirty);
 
                 // The pumps combo opens on the preset that all the selected pumps share, else on none
-                List<int> presetIndexes = SelectedIds.Select(id => Model.Find(id)).OfType<Pump>().Select(p => p.PresetIndex).Distinct().ToList();
+                List<int> presetIndexes = SelectedPumps.Select(p => p.PresetIndex).Distinct().ToList();
                 cmbPumps.SelectedItem = Model.PumpPresets.FirstOrDefault(p => presetIndexes.Count == 1 && p.Index == presetIndexes[0]);
 
                 //Get the enum all setup properly
@@ -196,6 +196,11 @@ namespace Pumpsim
         }
 
         /// <summary>
+        /// The selected objects that are pumps.
+        /// </summary>
+        private IEnumerable<Pump> SelectedPumps => SelectedIds.Select(id => Model.Find(id)).OfType<Pump>();
+
+        /// <summary>
         /// Validation property to ensure we only process the pump controls
         /// when required.
         /// </summary>
@@ -239,7 +244,7 @@ namespace Pumpsim
                 return;
 
             // Each selected pump takes the chosen preset and a copy of its curve
-            foreach (Pump pump in SelectedIds.Select(id => Model.Find(id)).OfType<Pump>())
+            foreach (Pump pump in SelectedPumps)
             {
                 pump.PresetIndex = preset.Index;
                 pump.Curve = preset.Curve.Select(p => new PumpCurvePoint { Flow = p.Flow, Head = p.Head, Power = p.Power, Efficiency = p.Efficiency }).ToList();
