@@ -121,13 +121,20 @@ namespace Pumpsim
                 return;
             }
 
+            // Text that is no number is refused: it stays in its cell, to be mended or undone.
+            if (!double.TryParse(Convert.ToString(e.FormattedValue), out _))
+            {
+                e.Cancel = true;
+                return;
+            }
+
             // Grid row i edits curve point i, so the rows must stay in the same order as the
             // curves.
             var curve = preset.Curves[e.RowIndex];
 
             if (e.ColumnIndex == this.clmX.Index)
             {
-                // The X value is read from the current cell's row, not from e.RowIndex.
+                // The X value, as entered, is read from the current cell's row, not from e.RowIndex.
                 curve.X = this.GetXValue();
             }
             else
@@ -158,6 +165,12 @@ namespace Pumpsim
         private void OnParkClick(object sender, EventArgs e)
         {
             int r = this.dgvStats.CurrentCell.RowIndex;
+            // Nothing is parked until the row's unit cell holds a number: it is filled on entering it.
+            if (!double.TryParse(Convert.ToString(this.dgvStats[this.clmUnit.Index, r].EditedFormattedValue), out _))
+            {
+                return;
+            }
+
             // The unit column's converted value is copied into the current cell.
             this.dgvStats.CurrentCell.Value = this.dgvStats[this.clmUnit.Index, this.dgvStats.CurrentCell.RowIndex]
                                                   .UnitValue<double>();
@@ -208,12 +221,12 @@ namespace Pumpsim
         }
 
         /// <summary>
-        /// Get X-axis units.
+        /// Get X-axis units: the value entered in the current row's X cell.
         /// </summary>
         /// <returns>X Double for unit conversions.</returns>
         private double GetXValue()
         {
-            return (double)this.dgvStats[this.clmX.Index, this.dgvStats.CurrentCell.RowIndex].Value;
+            return this.dgvStats[this.clmX.Index, this.dgvStats.CurrentCell.RowIndex].UnitValue<double>();
         }
     }
 }

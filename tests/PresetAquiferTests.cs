@@ -43,6 +43,9 @@ public class PresetAquiferTests
         dialog.Show();
         var grid = Field<DataGridView>(dialog, "dgvStats");
         int unit = Field<DataGridViewColumn>(dialog, "clmUnit").Index;
+        grid.CurrentCell = grid[0, 1];
+        Field<Button>(dialog, "btnPark").PerformClick();
+        Assert.Equal((1, 20.0), (grid.CurrentCell.RowIndex, grid[0, 1].Value));
         Edit(grid, unit, 1, "17");
         Field<Button>(dialog, "btnPark").PerformClick();
         Assert.Equal(17.0, System.Convert.ToDouble(grid[unit, 1].Value));
