@@ -20,6 +20,9 @@ namespace Pumpsim
             : base(toolkit, ownerHandle)
         {
             InitializeComponent();
+
+            // Added to call setup events for form buttons
+            SetEventHandlers();
         }
 
         #endregion
@@ -86,14 +89,14 @@ namespace Pumpsim
 
 
         /// <summary>
-        /// Runs the base initialisation first, then fills the combo lists before loading defaults,
-        /// so that the style and face values set by the defaults methods have items to match
-        /// against.
+        /// Fills the combo lists before the base initialisation binds the form and before loading
+        /// defaults, so that the style and face values set by the defaults methods have items to
+        /// match against.
         /// </summary>
         public override void DataInitialise(List<int> selection, bool updateSelection = false, bool applyIfDirty = true)
         {
-            base.DataInitialise(selection, updateSelection, applyIfDirty);
             LoadCombos();
+            base.DataInitialise(selection, updateSelection, applyIfDirty);
             LoadLocationData();
         }
 
@@ -167,19 +170,12 @@ namespace Pumpsim
             spinEditControl_SurfaceAdjustY.Value = TankDialogProperties.SurfaceAdjustY;
             spinEditControl_SurfaceAdjustZ.Value = TankDialogProperties.SurfaceAdjustZ;
 
-            // Added to call setup events for form buttons
-            SetEventHandlers();
-
-            // This handler is attached before Checked is assigned. That way the results offset
-            // labels and spin edits take their enabled state from the loaded value.
-            checkedEdit_SurfaceCheckVis.CheckedChanged += CheckEdit_SurfaceCheckVis_CheckedChanged;
             checkedEdit_SurfaceCheckVis.Checked = TankDialogProperties.TankResultsVisualisation;
 
             rdoGroup_BowtieDownstay.SelectedIndex = TankDialogProperties.BowTieDownstayFaceID;
-            // The switch keys off the bowtie downstay selection, not the tank defaults group. It
-            // maps 0 to global, 2 to isometric and anything else to location, the same mapping
-            // used in LoadLocationData.
-            switch (rdoGroup_BowtieDownstay.SelectedIndex)
+            // The switch keys off the tank defaults group. It maps 0 to global, 2 to isometric and
+            // anything else to location, the same mapping used in LoadLocationData.
+            switch (rdoGroup_TankDefaults.SelectedIndex)
             {
                 case 0:
                     Method_DataInitialiseGlobal();
@@ -358,14 +354,15 @@ namespace Pumpsim
 
         #region Interface
         /// <summary>
-        /// This only raises the form's dirty flag and never clears it. A clean control leaves the
-        /// flag as it was.
+        /// Commits a changed spin edit and raises the form's dirty flag. A clean control leaves
+        /// both as they were.
         /// </summary>
         protected void UpdateSpinEditControlIfDirty(SpinEditControl spinEditControl)
             // provide consistent button press functionality across different controls
         {
             if (spinEditControl.IsDirty)
             {
+                spinEditControl.ApplyChanges();
                 SetIsDirty(true);
             }
         }
@@ -504,9 +501,7 @@ namespace Pumpsim
             SpinEditControl_ResultsOffsetX.Value = data.ResultsOffsetXData;
             SpinEditControl_ResultsOffsetY.Value = data.ResultsOffsetYData;
             SpinEditControl_ResultsOffsetZ.Value = data.ResultsOffsetZData;
-            // This second assignment replaces the PipeHeightIndependent value set above, so the
-            // checkbox ends at TestDialogDebugToggle.
-            checkEdit_HeightIndependent.Checked = data.TestDialogDebugToggle;
+            checkEdit_HeightIndependent.Checked = data.PipeHeightIndependent;
 
             // set spin control diameter to one-half
             spinEditControl_TankDiameter.Value = Convert.ToDecimal(data.PipeDefaultDiam * .5);

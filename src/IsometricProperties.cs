@@ -23,7 +23,7 @@ public class IsometricDialogSettings
     public string PipeType = "Steel";
     public int PipeStyleID, PipeFacesID = 3, TankTypeID, LocationPillarSelected;
     public bool SimplifyPipes, PipeEndCaps = true, PipeHeightIndependent = true, TankCutback = true;
-    public bool TankResultsVisualisationStatus, UnTangleStatus, TestDialogDebugToggle;
+    public bool TankResultsVisualisationStatus, UnTangleStatus;
     public decimal SurfaceOffsetX, SurfaceOffsetY, SurfaceOffsetZ;
     public decimal ResultsOffsetXData, ResultsOffsetYData, ResultsOffsetZData = 2;
 }

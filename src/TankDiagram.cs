@@ -35,9 +35,11 @@ public partial class TankDiagram : UserControl
 
     protected override void Dispose(bool disposing)
     {
-        if (disposing && components != null)
+        if (disposing)
         {
-            components.Dispose();
+            components?.Dispose();
+            outlinePen.Dispose();
+            leaderPen.Dispose();
         }
         base.Dispose(disposing);
     }
@@ -126,8 +128,9 @@ public partial class TankDiagram : UserControl
         // tankShape already holds MaximumTall, so this call returns early and the outline is first
         // built on the first Resize.
         SetTankDamShape(TankSize.MaximumTall);
-        // Layout depends on the control size, so outline and label positions are rebuilt on every
-        // resize.
+        // Layout depends on the control size, so outline and label positions are rebuilt, and the
+        // whole control redrawn, on every resize.
+        ResizeRedraw = true;
         Resize += (sender, e) => UpdateLayout();
         Paint += TankDiagram_Paint;
         Load += TankDiagram_Load;
@@ -245,9 +248,8 @@ public partial class TankDiagram : UserControl
             if (volumeLabels.Count > 0) { 
                 for (int num4 = 0; num4 < volumeLabels.Count; num4++)
                 {
-                        // Every volume label ends up at the same position, derived from label1_8's
-                        // current position, which Paint shifts by 10px on each repaint.
-                        volumeLabels[num4].Position = new Point(num3 + 28 - label1_8.Position.X, num2 - 0 - label1_8.Position.Y);
+                        // Each volume label takes its own place, in list order across the usable width.
+                        volumeLabels[num4].Position = new Point(marginLeft + num3 * num4 / volumeLabels.Count, num2 - 54);
                         volumeLabels[num4].Anchor = new Point(10 + marginLeft - volumeLabels[num4].Position.X - 10, 32 + marginTop - volumeLabels[num4].Position.Y);
                     }
                 
@@ -276,7 +278,8 @@ public partial class TankDiagram : UserControl
         {
             Graphics graphics = e.Graphics;
             // Clears a 60x20 strip at the top right before the labels and outline are drawn.
-            graphics.FillRectangle(new SolidBrush(Color.White), new Rectangle(diagramWidth - 60, 0, 60, 20));
+            graphics.FillRectangle(Brushes.White, new Rectangle(diagramWidth - 60, 0, 60, 20));
+            using StringFormat centred = new StringFormat { Alignment = StringAlignment.Center };
             switch (tankShape)
             {
                 case TankSize.MaximumTall:
@@ -288,25 +291,14 @@ public partial class TankDiagram : UserControl
                     {
                         DrawViewTank(graphics, overlayLabels, leaderPen, 90, true);
                     }
-                    // Shifts label1_8 by 10px each paint; PositionLabels reads that shifted value
-                    // on the next resize.
-                    this.label1_8.Position = new Point(this.label1_8.Position.X + 10, this.label1_8.Position.Y + 10);
                     if (this.pumpingLevel > 0f)
                     {
-                        // FontFactor is truncated to int before scaling, so a factor below 1 gives
-                        // a zero-size font and the throw is swallowed below.
-                        Font font = new Font("Century Gothic", (float)(5 * (int)this.FontFactor), FontStyle.Bold, GraphicsUnit.Pixel);
-                        graphics.DrawString(this.diagramTitle, font, new SolidBrush(Color.Black), new RectangleF(4f, 10f, (float)(this.diagramWidth - 6), (float)(this.diagramHeight - 20)), new StringFormat()
-                        {
-                            Alignment = StringAlignment.Center
-                        });
+                        using Font font = new Font("Century Gothic", 5 * this.FontFactor, FontStyle.Bold, GraphicsUnit.Pixel);
+                        graphics.DrawString(this.diagramTitle, font, Brushes.Black, new RectangleF(4f, 10f, (float)(this.diagramWidth - 6), (float)(this.diagramHeight - 20)), centred);
                     }
-                    Font font2 = new Font("Century Gothic", (float)(6 * (int)this.FontFactor), FontStyle.Bold, GraphicsUnit.Pixel);
                     // Shape name is drawn near the bottom edge, centred across the control width.
-                    graphics.DrawString(this.tankShape.ToString(), font2, new SolidBrush(Color.Black), new RectangleF(4f, base.Size.Height - 22, base.Size.Width - 6, base.Size.Height - 20), new StringFormat()
-                    {
-                        Alignment = StringAlignment.Center
-                    });
+                    using (Font font2 = new Font("Century Gothic", 6 * this.FontFactor, FontStyle.Bold, GraphicsUnit.Pixel))
+                        graphics.DrawString(this.tankShape.ToString(), font2, Brushes.Black, new RectangleF(4f, base.Size.Height - 22, base.Size.Width - 6, base.Size.Height - 20), centred);
                     return;
                 case TankSize.MaximumWide:
 
@@ -316,20 +308,13 @@ public partial class TankDiagram : UserControl
                     {
                         DrawViewTank(graphics, overlayLabels, leaderPen, 90, true);
                     }
-                    this.label1_8.Position = new Point(this.label1_8.Position.X + 10, this.label1_8.Position.Y + 10);
                     if (this.pumpingLevel > 0f)
                     {
-                        Font font3 = new Font("Century Gothic", (float)(5 * (int)this.FontFactor), FontStyle.Bold, GraphicsUnit.Pixel);
-                        graphics.DrawString(this.diagramTitle, font3, new SolidBrush(Color.Black), new RectangleF(4f, 10f, (float)(this.diagramWidth - 6), (float)(this.diagramHeight - 20)), new StringFormat()
-                        {
-                            Alignment = StringAlignment.Center
-                        });
+                        using Font font3 = new Font("Century Gothic", 5 * this.FontFactor, FontStyle.Bold, GraphicsUnit.Pixel);
+                        graphics.DrawString(this.diagramTitle, font3, Brushes.Black, new RectangleF(4f, 10f, (float)(this.diagramWidth - 6), (float)(this.diagramHeight - 20)), centred);
                     }
-                    Font font4 = new Font("Century Gothic", (float)(6 * (int)this.FontFactor), FontStyle.Bold, GraphicsUnit.Pixel);
-                    graphics.DrawString(this.tankShape.ToString(), font4, new SolidBrush(Color.Black), new RectangleF(4f, base.Size.Height - 22, base.Size.Width - 6, base.Size.Height - 20), new StringFormat()
-                    {
-                        Alignment = StringAlignment.Center
-                    });
+                    using (Font font4 = new Font("Century Gothic", 6 * this.FontFactor, FontStyle.Bold, GraphicsUnit.Pixel))
+                        graphics.DrawString(this.tankShape.ToString(), font4, Brushes.Black, new RectangleF(4f, base.Size.Height - 22, base.Size.Width - 6, base.Size.Height - 20), centred);
                     break;
                 default:
                     return;
@@ -354,19 +339,19 @@ public partial class TankDiagram : UserControl
                 {
                     return;
                 }
-                Font font = new Font("Century Gothic", (float)(6 * (int)this.FontFactor), FontStyle.Bold, GraphicsUnit.Pixel);
+                using Font font = new Font("Century Gothic", 6 * this.FontFactor, FontStyle.Bold, GraphicsUnit.Pixel);
                 SizeF sizeF = graphics.MeasureString(label.Text, font);
 
                 // The patch uses the text height as width and text width as height, matching the
                 // rotated text.
-                graphics.FillRectangle(new SolidBrush(Color.White), new RectangleF((int)label.Position.X, this.compactLabels ? ((int)label.Position.Y) : ((int)label.Position.Y - sizeF.Width + (float)(2 * offset)), (float)sizeF.Height, (float)sizeF.Width));
+                graphics.FillRectangle(Brushes.White, new RectangleF((int)label.Position.X, this.compactLabels ? ((int)label.Position.Y) : ((int)label.Position.Y - sizeF.Width + (float)(2 * offset)), (float)sizeF.Height, (float)sizeF.Width));
                 GraphicsState gstate = graphics.Save();
                 // After translating by X and rotating 90 degrees, the label's Y becomes the
                 // distance along the text direction, which is why it is passed as the x
                 // coordinate.
                 graphics.TranslateTransform((float)(label.Position.X + (int)(sizeF.Height / 2f) + offset), 0f);
                 graphics.RotateTransform(90f);
-                graphics.DrawString(label.Text, font, new SolidBrush(Color.Black), (float)label.Position.Y, 0f);
+                graphics.DrawString(label.Text, font, Brushes.Black, (float)label.Position.Y, 0f);
                 // Restores the transform so the next label and the leader line use untransformed
                 // coordinates.
                 graphics.Restore(gstate);

@@ -32,7 +32,8 @@ public class EditTankTests
     {
         var form = OpenFromMenu();
         var global = TankDialogProperties.Default;
-        Assert.Equal(global.TankLength, Spin(form, "spinEditControl_TankLength"));
+        Assert.Equal(1, Field<RadioGroupControl>(form, "rdoGroup_TankDefaults").SelectedIndex);
+        Assert.Equal(IsometricProperties.Default.TankLength, Spin(form, "spinEditControl_TankLength"));
         Assert.Equal(TankDialogProperties.Displacement, Spin(form, "spinEditControl_Displacement"));
         Assert.Equal(TankDialogProperties.PipeDetails, Field<TextBox>(form, "txtBox_PipeDetails").Text);
         Assert.Equal(global.PipeFaces, Field<ComboBox>(form, "comboEdit_Pipeface").SelectedItem);
@@ -57,6 +58,7 @@ public class EditTankTests
         Field<CheckBox>(form, "checkEdit_HeightIndependent").Checked = false;
         Field<CheckBox>(form, "checkedEdit_SurfaceCheckVis").Checked = true;
         Field<Button>(form, "button_Apply").PerformClick();
+        Assert.False(height.IsDirty);
         Assert.Equal(2.5M, TankDialogProperties.SurfaceAdjustY);
         Assert.True(TankDialogProperties.TankResultsVisualisation);
         Assert.Equal(1, Field<TableLayoutPanel>(form, "tableLayoutPanel2").Controls.GetChildIndex(Field<Control>(form, "PreHalf")));

@@ -26,7 +26,7 @@ public class SpinEditControl : NumericUpDown
     public event EventHandler Changed;
 
     /// <summary>
-    /// Gets a value indicating whether the user changed the value.
+    /// Gets a value indicating whether the user changed the value since it was last applied.
     /// </summary>
     public bool IsDirty { get; private set; }
 
@@ -37,6 +37,14 @@ public class SpinEditControl : NumericUpDown
     {
         get => this.Value;
         set => this.Value = Convert.ToDecimal(value);
+    }
+
+    /// <summary>
+    /// Commits the value: clears the dirty mark.
+    /// </summary>
+    public void ApplyChanges()
+    {
+        this.IsDirty = false;
     }
 
     /// <inheritdoc/>
