@@ -124,7 +124,7 @@ namespace Pumpsim
             this.cbxPreset.Text = valve.Name;
 
             // SelectedPreset is null when no preset carries the combo's index, and BindPreset then
-            // receives null.
+            // shows no settings.
             var preset = this.SelectedPreset;
             this.BindPreset(preset);
 
@@ -144,14 +144,14 @@ namespace Pumpsim
         }
 
         /// <summary>
-        /// Bind the settings of the given valve preset.
+        /// Bind the settings of the given valve preset; none without a preset.
         /// </summary>
         /// <param name="preset">ValvePreset to bind.</param>
         private void BindPreset(ValvePreset preset)
         {
             // Grid refresh is suspended while the settings list is rebound.
             this.plotView.BeginUpdate();
-            this.gridSettings.BindList(preset.Settings);
+            this.gridSettings.BindList(preset?.Settings);
             this.plotView.EndUpdate();
         }
 
@@ -162,10 +162,10 @@ namespace Pumpsim
         {
             base.ApplyChanges();
 
-            // The preset is applied first, and then its calculations are rerun.
+            // The preset, if any, is applied first, and then its calculations are rerun.
             var preset = this.SelectedPreset;
-            preset.Apply();
-            preset.ApplyCalculations();
+            preset?.Apply();
+            preset?.ApplyCalculations();
         }
 
         /// <summary>
@@ -332,8 +332,8 @@ namespace Pumpsim
             }
 
             // Here the valve's Preset value is used as a list position, not matched against the
-            // preset Index.
-            var preset = this.Toolkit.Model.Valves.Presets[valve.Preset];
+            // preset Index; a position out of the list gives no preset.
+            var preset = this.Toolkit.Model.Valves.Presets.ElementAtOrDefault(valve.Preset);
             this.BindPreset(preset);
             this.Close();
         }

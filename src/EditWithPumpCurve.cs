@@ -207,11 +207,10 @@ namespace Pumpsim
         protected bool IsPumpType => IsThisType(PresetType.Pump);
 
         /// <summary>
-        /// This throws when no pump is selected, because it reads SelectedPump without a null
-        /// check. The OK, Cancel and graph-closed handlers evaluate it before HidePumpGraph runs,
-        /// so they share that precondition.
+        /// Does the selected pump have curves? False when no pump is selected. The OK, Cancel and
+        /// graph-closed handlers evaluate it before HidePumpGraph runs.
         /// </summary>
-        protected bool PumpHasCurves => SelectedPump.HasCurves;
+        protected bool PumpHasCurves => SelectedPump?.HasCurves == true;
 
         /// <summary>
         /// Bind the base pump edit controls
@@ -740,7 +739,7 @@ namespace Pumpsim
             if (!IsPumpType || SelectedPumpMain == null)
                 return;
 
-            Pumpsim.Accessories petMatForm = new Pumpsim.Accessories(this.toolkit, PresetType.Pump);
+            using Pumpsim.Accessories petMatForm = new Pumpsim.Accessories(this.toolkit, PresetType.Pump);
             // Both collections are copied into new BindingLists, so edits made in the dialog reach
             // the model only when OK assigns the configuration back below.
             petMatForm.ConfigPumpsAndFans = new System.ComponentModel.BindingList<VentsimObjects.ConfigPumpsandFans>(Model.ConfigPumpsAndFans.ToList());

@@ -44,6 +44,12 @@ public class EditValveTests
         Assert.Equal(new[] { "Gate valve", "Butterfly valve", "Globe valve" }, valves.Presets.Select(p => p.Name));
         Assert.Equal(2, valve.Preset);
 
+        while (valves.Presets.Count > 0)
+            Get<Button>(form, "btnRemove").PerformClick();
+        Assert.Equal(-1, valve.Preset);
+        Assert.Null(grid.DataSource);
+        Get<Button>(form, "btnApply").PerformClick();
+
         Get<Button>(form, "btnClose").PerformClick();
         Assert.False(form.Visible);
         MainForm.Instance.Close();

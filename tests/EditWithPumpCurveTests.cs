@@ -55,17 +55,22 @@ public class EditWithPumpCurveTests
             Assert.True(Field<CheckBox>(multiple, "chkLabel").Checked && Field<CheckBox>(multiple, "chkCost").Checked);
         }
 
+        using (var none = Open(toolkit, main))
+            Field<Button>(none, "btnCancel").PerformClick();
+
         using var form = Open(toolkit, main, 1);
         Assert.Equal(EditType.Single, editType.GetValue(form));
         Assert.False(Field<CheckBox>(form, "chkLabel").Checked);
         Assert.Equal("K (1/Pa-m\u00B2)", Field<Label>(form, "lblK").Text);
 
         string startedAt = null;
+        int rows = 0;
         Accessories dialog = null;
         void EditAccessories(string button) => WhenShown<Accessories>(shown =>
         {
             dialog = shown;
             startedAt = dialog.SelectedPropertyName;
+            rows = Field<DataGridView>(dialog, "grdConfig").RowCount;
             dialog.ConfigPumpsAndFans[1].Curve = "Head";
             Field<ListBox>(dialog, "lstPumps").SelectedIndex = 1;
             Field<Button>(dialog, button).PerformClick();
@@ -75,7 +80,7 @@ public class EditWithPumpCurveTests
         Field<Button>(form, "btnAccessories").PerformClick();
         Assert.Same(config, toolkit.Model.ConfigPumpsAndFans);
         Assert.Equal(new[] { "Efficiency", "Power" }, config.Select(c => c.Curve));
-        Assert.Equal(2, Field<DataGridView>(dialog, "grdConfig").RowCount);
+        Assert.Equal(2, rows);
 
         EditAccessories("btnOK");
         Field<Button>(form, "btnAccessories").PerformClick();
