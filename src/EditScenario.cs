@@ -155,6 +155,7 @@ namespace Pumpsim
                 this.dgvDynamicEvents.Rows[0].Cells["ScenarioColumn"].Style.Font = new Font(this.dgvDynamicEvents.Font, FontStyle.Italic);
             }
 
+            this.Activated -= this.CheckDGVForDrawing;
             this.Activated += this.CheckDGVForDrawing;
         }
 
@@ -282,9 +283,8 @@ namespace Pumpsim
 
                 if (this.cbb_FacilityScenario.SelectedItem != null)
                 {
-                    // SelectedItem is cast to int, so it must be one of the numeric items rather
-                    // than the "BASE CASE" string.
-                    this.Toolkit.Model.SettingsReporting.SelectedScenarioEntireNetwork = (int)this.cbb_FacilityScenario.SelectedItem;
+                    // The numeric items are scenario numbers; the "BASE CASE" string reports as -1.
+                    this.Toolkit.Model.SettingsReporting.SelectedScenarioEntireNetwork = this.cbb_FacilityScenario.SelectedItem as int? ?? -1;
                 }
 
                 if (current != this.Toolkit.Model.SettingsReporting.SelectedScenarioEntireNetwork)
@@ -306,28 +306,25 @@ namespace Pumpsim
                 this.Toolkit.Model.SettingsReporting.SelectedByConduit = false;
                 this.Toolkit.Model.SettingsReporting.SelectedByNode = true;
 
-                // Outputs are cleared on a pool thread under SyncObject. The task is not awaited,
-                // so the clear can finish after the graph update below.
-                Task.Factory.StartNew(() =>
+                // Outputs are cleared under SyncObject before the graph update below.
+                lock (SyncObject)
                 {
-                    lock (SyncObject)
-                    {
-                        this.Toolkit.Model.Outputs.Clear();
-                    }
-                });
+                    this.Toolkit.Model.Outputs.Clear();
+                }
 
                 if (this.cbb_FacilityScenario.SelectedItem != null)
                 {
-                    this.Toolkit.Model.SettingsReporting.SelectedScenarioByNode = (int)this.cbb_FacilityScenario.SelectedItem;
+                    this.Toolkit.Model.SettingsReporting.SelectedScenarioByNode = this.cbb_FacilityScenario.SelectedItem as int? ?? -1;
                 }
 
                 // Node scenarios are set from both combos, when both hold a choice, only when a
-                // scenario other than the base case is current; otherwise they are reset to 0.
+                // scenario other than the base case is current; otherwise they are reset to 0. An
+                // item that is no scenario number (the base case, a conduit name) counts as -1.
                 if (this.selectedMultipleScenario != 0)
                 {
                     if (this.cbb_ConduitScenario.SelectedItem != null && this.cbb_FacilityScenario.SelectedItem != null)
                     {
-                        this.Toolkit.Model.SettingsReporting.SetNodeScenarios((int)this.cbb_ConduitScenario.SelectedItem, (int)this.cbb_FacilityScenario.SelectedItem);
+                        this.Toolkit.Model.SettingsReporting.SetNodeScenarios(this.cbb_ConduitScenario.SelectedItem as int? ?? -1, this.cbb_FacilityScenario.SelectedItem as int? ?? -1);
                     }
                 }
                 else
@@ -349,17 +346,14 @@ namespace Pumpsim
                 this.Toolkit.Model.SettingsReporting.SelectedByConduit = true;
                 this.Toolkit.Model.SettingsReporting.SelectedByNode = false;
 
-                Task.Factory.StartNew(() =>
+                lock (SyncObject)
                 {
-                    lock (SyncObject)
-                    {
-                        this.Toolkit.Model.Outputs.Clear();
-                    }
-                });
+                    this.Toolkit.Model.Outputs.Clear();
+                }
 
                 if (this.cbb_ConduitScenario.SelectedItem != null)
                 {
-                    this.Toolkit.Model.SettingsReporting.SelectedScenarioByConduit = (int)this.cbb_ConduitScenario.SelectedItem;
+                    this.Toolkit.Model.SettingsReporting.SelectedScenarioByConduit = this.cbb_ConduitScenario.SelectedItem as int? ?? -1;
                 }
 
                 // The conduit's scenario volume and events are updated only for a non-base
@@ -598,9 +592,9 @@ namespace Pumpsim
         /// <returns>Given IConduit at row.</returns>
         private IConduit GetConduitByIndex(int index)
         {
-            // The lookup matches the index's text against the combo items and uses the position
-            // found as an index into the model's conduit list.
-            int id = this.cbb_ConduitScenario.Items.IndexOf(index.ToString());
+            // The lookup matches the index against the combo items and uses the position found as
+            // an index into the model's conduit list.
+            int id = this.cbb_ConduitScenario.Items.IndexOf(index);
             return this.Toolkit.Model.Conduits.Conduits[id];
         }
     }

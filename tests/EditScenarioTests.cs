@@ -112,6 +112,21 @@ public class EditScenarioTests
     }
 
     [Fact]
+    public void TheBaseCaseReportsAsScenarioMinusOne()
+    {
+        var toolkit = new VentsimToolkit();
+        var dialog = Open(toolkit);
+        ShowReporting(dialog);
+        var settings = toolkit.Model.SettingsReporting;
+        Field<ComboBox>(dialog, "cbb_FacilityScenario").SelectedIndex = 0;
+        Field<RadioButton>(dialog, "rdb_Node").Checked = true;
+        Field<RadioButton>(dialog, "rdb_EntireProject").Checked = true;
+        Assert.Equal((-1, -1), (settings.SelectedScenarioEntireNetwork, settings.SelectedScenarioByNode));
+        dialog.Close();
+        MainForm.Instance.Close();
+    }
+
+    [Fact]
     public void CancelPutsBackTheReportingSettings()
     {
         var toolkit = new VentsimToolkit();
