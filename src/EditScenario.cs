@@ -283,8 +283,7 @@ namespace Pumpsim
 
                 if (this.cbb_FacilityScenario.SelectedItem != null)
                 {
-                    // The numeric items are scenario numbers; the "BASE CASE" string reports as -1.
-                    this.Toolkit.Model.SettingsReporting.SelectedScenarioEntireNetwork = this.cbb_FacilityScenario.SelectedItem as int? ?? -1;
+                    this.Toolkit.Model.SettingsReporting.SelectedScenarioEntireNetwork = ScenarioOf(this.cbb_FacilityScenario);
                 }
 
                 if (current != this.Toolkit.Model.SettingsReporting.SelectedScenarioEntireNetwork)
@@ -314,17 +313,16 @@ namespace Pumpsim
 
                 if (this.cbb_FacilityScenario.SelectedItem != null)
                 {
-                    this.Toolkit.Model.SettingsReporting.SelectedScenarioByNode = this.cbb_FacilityScenario.SelectedItem as int? ?? -1;
+                    this.Toolkit.Model.SettingsReporting.SelectedScenarioByNode = ScenarioOf(this.cbb_FacilityScenario);
                 }
 
                 // Node scenarios are set from both combos, when both hold a choice, only when a
-                // scenario other than the base case is current; otherwise they are reset to 0. An
-                // item that is no scenario number (the base case, a conduit name) counts as -1.
+                // scenario other than the base case is current; otherwise they are reset to 0.
                 if (this.selectedMultipleScenario != 0)
                 {
                     if (this.cbb_ConduitScenario.SelectedItem != null && this.cbb_FacilityScenario.SelectedItem != null)
                     {
-                        this.Toolkit.Model.SettingsReporting.SetNodeScenarios(this.cbb_ConduitScenario.SelectedItem as int? ?? -1, this.cbb_FacilityScenario.SelectedItem as int? ?? -1);
+                        this.Toolkit.Model.SettingsReporting.SetNodeScenarios(ScenarioOf(this.cbb_ConduitScenario), ScenarioOf(this.cbb_FacilityScenario));
                     }
                 }
                 else
@@ -353,7 +351,7 @@ namespace Pumpsim
 
                 if (this.cbb_ConduitScenario.SelectedItem != null)
                 {
-                    this.Toolkit.Model.SettingsReporting.SelectedScenarioByConduit = this.cbb_ConduitScenario.SelectedItem as int? ?? -1;
+                    this.Toolkit.Model.SettingsReporting.SelectedScenarioByConduit = ScenarioOf(this.cbb_ConduitScenario);
                 }
 
                 // The conduit's scenario volume and events are updated only for a non-base
@@ -596,6 +594,17 @@ namespace Pumpsim
             // an index into the model's conduit list.
             int id = this.cbb_ConduitScenario.Items.IndexOf(index);
             return this.Toolkit.Model.Conduits.Conduits[id];
+        }
+
+        /// <summary>
+        /// Gets the scenario chosen in a scenario combo: its numeric item, or -1 for an item that
+        /// is no scenario number (the "BASE CASE" string, a conduit name).
+        /// </summary>
+        /// <param name="combo">The combo.</param>
+        /// <returns>The scenario number.</returns>
+        private static int ScenarioOf(ComboBox combo)
+        {
+            return combo.SelectedItem as int? ?? -1;
         }
     }
 }

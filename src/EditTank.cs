@@ -501,7 +501,6 @@ namespace Pumpsim
             SpinEditControl_ResultsOffsetX.Value = data.ResultsOffsetXData;
             SpinEditControl_ResultsOffsetY.Value = data.ResultsOffsetYData;
             SpinEditControl_ResultsOffsetZ.Value = data.ResultsOffsetZData;
-            checkEdit_HeightIndependent.Checked = data.PipeHeightIndependent;
 
             // set spin control diameter to one-half
             spinEditControl_TankDiameter.Value = Convert.ToDecimal(data.PipeDefaultDiam * .5);
