@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace VentsimObjects;
 
 /// <summary>
-/// The pump editor's part of a pump.
+/// A pump: the preset it uses and its curve.
 /// </summary>
 public partial class Pump
 {

@@ -6,7 +6,7 @@ using VentsimObjects;
 namespace Main.tools;
 
 /// <summary>
-/// The pump editor's part of the host's main window.
+/// The host's main window: preset names and the preset store.
 /// </summary>
 public partial class MainForm
 {

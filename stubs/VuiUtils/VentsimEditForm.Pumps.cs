@@ -7,7 +7,7 @@ using VentsimObjects;
 namespace VuiUtils;
 
 /// <summary>
-/// The pump editor's part of the edit-window base.
+/// The edit-window base: the model, the selected pump, the kind of edit and linked windows.
 /// </summary>
 public partial class VentsimEditForm
 {

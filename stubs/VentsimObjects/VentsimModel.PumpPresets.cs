@@ -1,4 +1,4 @@
-// Stand-in for the host's data model (VentsimObjects): the pump editor's part, the
+// Stand-in for the host's data model (VentsimObjects): the preset notices, the
 // pumps-and-fans configuration and the pump presets' store.
 using System;
 using System.Collections.Generic;
@@ -8,7 +8,7 @@ using System.Linq;
 namespace VentsimObjects;
 
 /// <summary>
-/// The pump editor's part of the model.
+/// The host's model: the pump presets and the pumps-and-fans configuration.
 /// </summary>
 public partial class VentsimModel
 {
