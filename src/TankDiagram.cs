@@ -57,65 +57,55 @@ public partial class TankDiagram : UserControl
 
         // Empty-text label; DrawViewTank stops at the first label with empty text, so its place in
         // a list ends drawing there.
-        TankLabel label = new TankLabel();
-        label.Anchor = new Point(42, 42);
-        label.Text = "";
-        label.Position = new Point(58, 54);
-        blankLabel = label;
+        blankLabel = new TankLabel();
+        blankLabel.Anchor = new Point(42, 42);
+        blankLabel.Text = "";
+        blankLabel.Position = new Point(58, 54);
 
-        TankLabel label2 = new TankLabel();
-        label2.Anchor = new Point(0, 0);
-        label2.Text = "1.8m³";
-        label2.Position = new Point(58, 54);
-        label1_8 = label2;
+        label1_8 = new TankLabel();
+        label1_8.Anchor = new Point(0, 0);
+        label1_8.Text = "1.8m³";
+        label1_8.Position = new Point(58, 54);
 
-        TankLabel label3 = new TankLabel();
-        label3.Anchor = new Point(0, 0);
-        label3.Text = "4m³";
-        label3.Position = new Point(58, 54);
-        label4 = label3;
+        label4 = new TankLabel();
+        label4.Anchor = new Point(0, 0);
+        label4.Text = "4m³";
+        label4.Position = new Point(58, 54);
 
-        TankLabel label4Item = new TankLabel();
-        label4Item.Anchor = new Point(0, 0);
-        label4Item.Text = "12m³";
-        label4Item.Position = new Point(58, 54);
-        label12 = label4Item;
+        label12 = new TankLabel();
+        label12.Anchor = new Point(0, 0);
+        label12.Text = "12m³";
+        label12.Position = new Point(58, 54);
 
-        TankLabel label5 = new TankLabel();
-        label5.Anchor = new Point(0, 0);
-        label5.Text = "50m³";
-        label5.Position = new Point(58, 54);
-        label50 = label5;
+        label50 = new TankLabel();
+        label50.Anchor = new Point(0, 0);
+        label50.Text = "50m³";
+        label50.Position = new Point(58, 54);
 
-        TankLabel label6 = new TankLabel();
-        label6.Anchor = new Point(0, 0);
-        label6.Text = "200m³";
-        label6.Position = new Point(58, 54);
-        label200 = label6;
+        label200 = new TankLabel();
+        label200.Anchor = new Point(0, 0);
+        label200.Text = "200m³";
+        label200.Position = new Point(58, 54);
 
-        TankLabel label7 = new TankLabel();
-        label7.Anchor = new Point(0, 0);
-        label7.Text = "800m³";
-        label7.Position = new Point(58, 54);
-        label800 = label7;
+        label800 = new TankLabel();
+        label800.Anchor = new Point(0, 0);
+        label800.Text = "800m³";
+        label800.Position = new Point(58, 54);
 
-        TankLabel label8 = new TankLabel();
-        label8.Anchor = new Point(0, 0);
-        label8.Text = "2000m³";
-        label8.Position = new Point(58, 54);
-        label2000 = label8;
+        label2000 = new TankLabel();
+        label2000.Anchor = new Point(0, 0);
+        label2000.Text = "2000m³";
+        label2000.Position = new Point(58, 54);
 
-        TankLabel label9 = new TankLabel();
-        label9.Anchor = new Point(0, 0);
-        label9.Text = "8000m³";
-        label9.Position = new Point(58, 54);
-        label8000 = label9;
+        label8000 = new TankLabel();
+        label8000.Anchor = new Point(0, 0);
+        label8000.Text = "8000m³";
+        label8000.Position = new Point(58, 54);
 
-        TankLabel label10 = new TankLabel();
-        label10.Anchor = new Point(0, 0);
-        label10.Text = "20000m³";
-        label10.Position = new Point(58, 54);
-        label20000 = label10;
+        label20000 = new TankLabel();
+        label20000.Anchor = new Point(0, 0);
+        label20000.Text = "20000m³";
+        label20000.Position = new Point(58, 54);
         tankShape = TankSize.MaximumTall;
         useImperialUnits = false;
         diagramTitle = "Physically Scaled Diagram";
@@ -188,10 +178,10 @@ public partial class TankDiagram : UserControl
             case TankSize.MaximumTall:
                 outlinePoints = new List<PointF>
                 {
-                    new PointF((float)marginLeft, (float)(diagramHeight - marginTop)),
-                    new PointF((float)marginLeft, (float)marginTop),
-                    new PointF((float)(diagramWidth - 10 - 30), (float)marginTop),
-                    new PointF((float)(diagramWidth - 10), (float)(marginTop + 30))
+                    new PointF(marginLeft, diagramHeight - marginTop),
+                    new PointF(marginLeft, marginTop),
+                    new PointF(diagramWidth - 10 - 30, marginTop),
+                    new PointF(diagramWidth - 10, marginTop + 30)
                 };
                 // Order here is the drawing order; the blank label sits in the overlay list, so
                 // drawing of volume labels is never cut short.
@@ -212,9 +202,9 @@ public partial class TankDiagram : UserControl
             case TankSize.MaximumWide:
                 outlinePoints = new List<PointF>
                 {
-                    new PointF((float)marginLeft, (float)(diagramHeight - marginTop)),
-                    new PointF((float)marginLeft, (float)marginTop),
-                    new PointF((float)(diagramWidth - 10), (float)marginTop)
+                    new PointF(marginLeft, diagramHeight - marginTop),
+                    new PointF(marginLeft, marginTop),
+                    new PointF(diagramWidth - 10, marginTop)
                 };
                 volumeLabels.Clear();
                 volumeLabels.Add(label1_8);
@@ -240,23 +230,23 @@ public partial class TankDiagram : UserControl
     {
         try
         {
-            // Usable width inside the margins; num3 keeps 30px clear for the tall layout's
+            // Usable width inside the margins; labelWidth keeps 30px clear for the tall layout's
             // diagonal.
-            int num = diagramWidth - 10 - marginLeft;
-            int num2 = diagramHeight - 10 - (marginTop + 18);
-            int num3 = num - 30;
+            int usableWidth = diagramWidth - 10 - marginLeft;
+            int usableHeight = diagramHeight - 10 - (marginTop + 18);
+            int labelWidth = usableWidth - 30;
             if (volumeLabels.Count > 0) { 
-                for (int num4 = 0; num4 < volumeLabels.Count; num4++)
+                for (int i = 0; i < volumeLabels.Count; i++)
                 {
                         // Each volume label takes its own place, in list order across the usable width.
-                        volumeLabels[num4].Position = new Point(marginLeft + num3 * num4 / volumeLabels.Count, num2 - 54);
-                        volumeLabels[num4].Anchor = new Point(10 + marginLeft - volumeLabels[num4].Position.X - 10, 32 + marginTop - volumeLabels[num4].Position.Y);
+                        volumeLabels[i].Position = new Point(marginLeft + labelWidth * i / volumeLabels.Count, usableHeight - 54);
+                        volumeLabels[i].Anchor = new Point(10 + marginLeft - volumeLabels[i].Position.X - 10, 32 + marginTop - volumeLabels[i].Position.Y);
                     }
                 
             } else { 
                 // Only reached when no volume labels are set, which CalculateOutline never leaves
                 // for a known shape.
-                blankLabel.Position = new Point(num3 + 28 - blankLabel.Position.X, num2 + 0 - blankLabel.Position.Y);
+                blankLabel.Position = new Point(labelWidth + 28 - blankLabel.Position.X, usableHeight + 0 - blankLabel.Position.Y);
                 blankLabel.Anchor = new Point(10 + marginLeft - blankLabel.Position.X - 10, 32 + marginTop - blankLabel.Position.Y);
             }
             // Title is only rewritten when a pumping level is set, and only in imperial mode; the
@@ -293,12 +283,12 @@ public partial class TankDiagram : UserControl
                     }
                     if (this.pumpingLevel > 0f)
                     {
-                        using Font font = new Font("Century Gothic", 5 * this.FontFactor, FontStyle.Bold, GraphicsUnit.Pixel);
-                        graphics.DrawString(this.diagramTitle, font, Brushes.Black, new RectangleF(4f, 10f, (float)(this.diagramWidth - 6), (float)(this.diagramHeight - 20)), centred);
+                        using Font titleFont = new Font("Century Gothic", 5 * this.FontFactor, FontStyle.Bold, GraphicsUnit.Pixel);
+                        graphics.DrawString(this.diagramTitle, titleFont, Brushes.Black, new RectangleF(4f, 10f, this.diagramWidth - 6, this.diagramHeight - 20), centred);
                     }
                     // Shape name is drawn near the bottom edge, centred across the control width.
-                    using (Font font2 = new Font("Century Gothic", 6 * this.FontFactor, FontStyle.Bold, GraphicsUnit.Pixel))
-                        graphics.DrawString(this.tankShape.ToString(), font2, Brushes.Black, new RectangleF(4f, base.Size.Height - 22, base.Size.Width - 6, base.Size.Height - 20), centred);
+                    using (Font shapeFont = new Font("Century Gothic", 6 * this.FontFactor, FontStyle.Bold, GraphicsUnit.Pixel))
+                        graphics.DrawString(this.tankShape.ToString(), shapeFont, Brushes.Black, new RectangleF(4f, base.Size.Height - 22, base.Size.Width - 6, base.Size.Height - 20), centred);
                     return;
                 case TankSize.MaximumWide:
 
@@ -310,11 +300,11 @@ public partial class TankDiagram : UserControl
                     }
                     if (this.pumpingLevel > 0f)
                     {
-                        using Font font3 = new Font("Century Gothic", 5 * this.FontFactor, FontStyle.Bold, GraphicsUnit.Pixel);
-                        graphics.DrawString(this.diagramTitle, font3, Brushes.Black, new RectangleF(4f, 10f, (float)(this.diagramWidth - 6), (float)(this.diagramHeight - 20)), centred);
+                        using Font titleFont = new Font("Century Gothic", 5 * this.FontFactor, FontStyle.Bold, GraphicsUnit.Pixel);
+                        graphics.DrawString(this.diagramTitle, titleFont, Brushes.Black, new RectangleF(4f, 10f, this.diagramWidth - 6, this.diagramHeight - 20), centred);
                     }
-                    using (Font font4 = new Font("Century Gothic", 6 * this.FontFactor, FontStyle.Bold, GraphicsUnit.Pixel))
-                        graphics.DrawString(this.tankShape.ToString(), font4, Brushes.Black, new RectangleF(4f, base.Size.Height - 22, base.Size.Width - 6, base.Size.Height - 20), centred);
+                    using (Font shapeFont = new Font("Century Gothic", 6 * this.FontFactor, FontStyle.Bold, GraphicsUnit.Pixel))
+                        graphics.DrawString(this.tankShape.ToString(), shapeFont, Brushes.Black, new RectangleF(4f, base.Size.Height - 22, base.Size.Width - 6, base.Size.Height - 20), centred);
                     break;
                 default:
                     return;
@@ -340,18 +330,18 @@ public partial class TankDiagram : UserControl
                     return;
                 }
                 using Font font = new Font("Century Gothic", 6 * this.FontFactor, FontStyle.Bold, GraphicsUnit.Pixel);
-                SizeF sizeF = graphics.MeasureString(label.Text, font);
+                SizeF textSize = graphics.MeasureString(label.Text, font);
 
                 // The patch uses the text height as width and text width as height, matching the
                 // rotated text.
-                graphics.FillRectangle(Brushes.White, new RectangleF((int)label.Position.X, this.compactLabels ? ((int)label.Position.Y) : ((int)label.Position.Y - sizeF.Width + (float)(2 * offset)), (float)sizeF.Height, (float)sizeF.Width));
+                graphics.FillRectangle(Brushes.White, new RectangleF(label.Position.X, this.compactLabels ? label.Position.Y : label.Position.Y - textSize.Width + 2 * offset, textSize.Height, textSize.Width));
                 GraphicsState gstate = graphics.Save();
                 // After translating by X and rotating 90 degrees, the label's Y becomes the
                 // distance along the text direction, which is why it is passed as the x
                 // coordinate.
-                graphics.TranslateTransform((float)(label.Position.X + (int)(sizeF.Height / 2f) + offset), 0f);
+                graphics.TranslateTransform(label.Position.X + (int)(textSize.Height / 2f) + offset, 0f);
                 graphics.RotateTransform(90f);
-                graphics.DrawString(label.Text, font, Brushes.Black, (float)label.Position.Y, 0f);
+                graphics.DrawString(label.Text, font, Brushes.Black, label.Position.Y, 0f);
                 // Restores the transform so the next label and the leader line use untransformed
                 // coordinates.
                 graphics.Restore(gstate);
