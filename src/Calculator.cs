@@ -46,14 +46,14 @@ namespace Pumpsim
 
         private void btnSelect_Click(object sender, EventArgs e)
         {
-            var c = ((VentsimObject)SelectConduit(c1 => true, "Select a Conduit", "Please select a Conduit"));
+            var c = SelectConduit(c1 => true, "Select a Conduit", "Please select a Conduit");
 
             // A cancelled pick or a non-conduit leaves the text boxes holding their previous
             // values.
             if (c == null || !c.IsConduit)
                 return;
 
-            var ventilationObject = ((IVentilationObject)c);
+            var ventilationObject = (IVentilationObject)c;
             txtDiameter.Text = ventilationObject.Diameter.ToString();
             txtResistance.Text = ventilationObject.Resistance.ToString();
         }

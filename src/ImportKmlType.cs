@@ -107,7 +107,7 @@ namespace Pumpsim
 			// is imported.
 			if (!this.ValidateEntries(out argument))
 			{
-				VzMessageBox.Show(String.Format("Error: Invalid value for {0}", (object)argument), "Edit data", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				VzMessageBox.Show(String.Format("Error: Invalid value for {0}", argument), "Edit data", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 			else
 			{

@@ -77,10 +77,9 @@ namespace Pumpsim
         /// <returns>Selected Aquifer.</returns>
         private WaterSource GetSelectedAquifer()
         {
-            int idx = this.PresetListIndex;
             // The preset list position is used directly as the index into the model's aquifer
             // list.
-            return this.Toolkit.Model.Aquifers.Aquifers[idx];
+            return this.Toolkit.Model.Aquifers.Aquifers[this.PresetListIndex];
         }
 
         /// <summary>

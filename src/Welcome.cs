@@ -88,9 +88,8 @@ These figures match the differences between peaks and valleys in SP curves shown
 </html> 
 ";
         // The executing assembly is the one containing this form, whichever program loaded it.
-        var asm=Assembly.GetExecutingAssembly();
         // Location is an empty string for an assembly loaded from bytes rather than from a file.
-        assemblyLocation=asm.Location;
+        assemblyLocation=Assembly.GetExecutingAssembly().Location;
         btnViewResults.Click += BtnViewResults_Click;
     }
     private string assemblyLocation;

@@ -21,7 +21,7 @@ internal static class StartupInitializer
     static void InitializeSplashScreen()
     {
         // Only builds the settings; nothing here shows the splash screen.
-        VuiUtils.SplashScreenSettings settings = CreateSplashScreenSettings();
+        CreateSplashScreenSettings();
     }
 
     static void InitializeServices()
