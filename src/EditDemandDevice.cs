@@ -140,10 +140,10 @@ namespace Pumpsim
         /// </summary>
         private void UpdateEnabledStates()
         {
-            var compress = this.SelectedObject as DemandDevice;
+            var device = this.SelectedObject as DemandDevice;
 
             // The area boxes follow their checkboxes only while a demand device is selected.
-            if (compress != null)
+            if (device != null)
             {
                 this.txtDebrisFilterAreaAir.Enabled = this.chkDebrisFilterAir.Checked;
                 this.txtDebrisFilterAreaWater.Enabled = this.chkDebrisFilterWater.Checked;

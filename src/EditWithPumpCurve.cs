@@ -739,38 +739,38 @@ namespace Pumpsim
             if (!IsPumpType || SelectedPumpMain == null)
                 return;
 
-            using Pumpsim.Accessories petMatForm = new Pumpsim.Accessories(this.toolkit, PresetType.Pump);
+            using Pumpsim.Accessories accessoriesForm = new Pumpsim.Accessories(this.toolkit, PresetType.Pump);
             // Both collections are copied into new BindingLists, so edits made in the dialog reach
             // the model only when OK assigns the configuration back below.
-            petMatForm.ConfigPumpsAndFans = new System.ComponentModel.BindingList<VentsimObjects.ConfigPumpsandFans>(Model.ConfigPumpsAndFans.ToList());
-            petMatForm.Pipes = new System.ComponentModel.BindingList<VentsimObjects.Pump>(Model.PumpsLocalised.ToList());
+            accessoriesForm.ConfigPumpsAndFans = new System.ComponentModel.BindingList<VentsimObjects.ConfigPumpsandFans>(Model.ConfigPumpsAndFans.ToList());
+            accessoriesForm.Pipes = new System.ComponentModel.BindingList<VentsimObjects.Pump>(Model.PumpsLocalised.ToList());
 
             if (EditType == EditType.Single)
             {
-                petMatForm.PropertyName = SelectedPump.Name;
+                accessoriesForm.PropertyName = SelectedPump.Name;
             }
             else
             {
                 // With several pumps selected no single name applies, so the dialog starts with an
                 // empty property name.
-                petMatForm.PropertyName = "";
+                accessoriesForm.PropertyName = "";
             }
 
             // The work is done in FormClosing so the model and combos are updated before
             // ShowDialog returns.
-            petMatForm.FormClosing += (formSender, closingArgs) =>
+            accessoriesForm.FormClosing += (formSender, closingArgs) =>
             {
-                if (petMatForm.DialogResult == DialogResult.OK)
+                if (accessoriesForm.DialogResult == DialogResult.OK)
                 {
-                    Model.ConfigPumpsAndFans = petMatForm.ConfigPumpsAndFans;
+                    Model.ConfigPumpsAndFans = accessoriesForm.ConfigPumpsAndFans;
                     SetOnOff();
 
                     // An empty returned name clears both combos by selecting their empty-text
                     // entries. FindStringExact returns -1 when no such entry exists, which leaves
                     // the combo with no selection.
-                    if (petMatForm.SelectedPropertyName.Length > 0)
+                    if (accessoriesForm.SelectedPropertyName.Length > 0)
                     {
-                        cmbPumps.SelectedIndex = cmbPumps.FindStringExact(petMatForm.SelectedPropertyName);
+                        cmbPumps.SelectedIndex = cmbPumps.FindStringExact(accessoriesForm.SelectedPropertyName);
 
                         cmbPumpCurves.SelectedIndex = GetCmbPumpCurveIndexForConfiguration(selectedPumpPreset);
                     }
@@ -782,7 +782,7 @@ namespace Pumpsim
                 }
             };
 
-            petMatForm.ShowDialog(this);
+            accessoriesForm.ShowDialog(this);
         }
         #endregion
         #region Drag and drop
