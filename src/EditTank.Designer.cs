@@ -65,9 +65,9 @@ partial class EditTank
     private Label ResultsOffsetZLabel;
     private SpinEditControl SpinEditControl_ResultsOffsetZ;
     private Label label_Location;
-    private ComboBox locationMinus1;
-    private ComboBox locationMinus2;
-    private ComboBox locationMinus3;
+    private ComboBox locationPillar1;
+    private ComboBox locationPillar2;
+    private ComboBox locationPillar3;
 
     /// <summary>
     /// Required method for Designer support - do not modify
@@ -134,9 +134,9 @@ partial class EditTank
         this.ResultsOffsetZLabel = new Label();
         this.SpinEditControl_ResultsOffsetZ = new SpinEditControl();
         this.label_Location = new Label();
-        this.locationMinus1 = new ComboBox();
-        this.locationMinus2 = new ComboBox();
-        this.locationMinus3 = new ComboBox();
+        this.locationPillar1 = new ComboBox();
+        this.locationPillar2 = new ComboBox();
+        this.locationPillar3 = new ComboBox();
         this.SuspendLayout();
         // 
         // rdoGroup_TankDefaults
@@ -232,7 +232,7 @@ partial class EditTank
             this.ResultsOffsetXLabel, this.SpinEditControl_ResultsOffsetX,
             this.ResultsOffsetYLabel, this.SpinEditControl_ResultsOffsetY,
             this.ResultsOffsetZLabel, this.SpinEditControl_ResultsOffsetZ, this.label_Location,
-            this.locationMinus1, this.locationMinus2, this.locationMinus3 });
+            this.locationPillar1, this.locationPillar2, this.locationPillar3 });
         // 
         // label_TankSize
         // 
@@ -538,23 +538,23 @@ partial class EditTank
         this.label_Location.Name = "label_Location";
         this.label_Location.Text = "Location";
         // 
-        // locationMinus1
+        // locationPillar1
         // 
-        this.locationMinus1.DropDownStyle = ComboBoxStyle.DropDownList;
-        this.locationMinus1.Location = new Point(420, 152);
-        this.locationMinus1.Name = "locationMinus1";
+        this.locationPillar1.DropDownStyle = ComboBoxStyle.DropDownList;
+        this.locationPillar1.Location = new Point(420, 152);
+        this.locationPillar1.Name = "locationPillar1";
         // 
-        // locationMinus2
+        // locationPillar2
         // 
-        this.locationMinus2.DropDownStyle = ComboBoxStyle.DropDownList;
-        this.locationMinus2.Location = new Point(420, 180);
-        this.locationMinus2.Name = "locationMinus2";
+        this.locationPillar2.DropDownStyle = ComboBoxStyle.DropDownList;
+        this.locationPillar2.Location = new Point(420, 180);
+        this.locationPillar2.Name = "locationPillar2";
         // 
-        // locationMinus3
+        // locationPillar3
         // 
-        this.locationMinus3.DropDownStyle = ComboBoxStyle.DropDownList;
-        this.locationMinus3.Location = new Point(420, 208);
-        this.locationMinus3.Name = "locationMinus3";
+        this.locationPillar3.DropDownStyle = ComboBoxStyle.DropDownList;
+        this.locationPillar3.Location = new Point(420, 208);
+        this.locationPillar3.Name = "locationPillar3";
         // 
         // EditTank
         // 

@@ -48,8 +48,8 @@ namespace Pumpsim
 
             comboEdit_Pipestyle.SelectedIndexChanged += NumComboControl_Changed;
             comboEdit_Pipeface.SelectedIndexChanged += NumComboControl_Changed;
-            checkEdit_Simplify.CheckedChanged += CheckEdit_Simplify_CheckedChanged_SPECIAL;
-            checkEdit_EndCaps.CheckedChanged += CheckEdit_EndCaps_CheckedChanged_SPECIAL;
+            checkEdit_Simplify.CheckedChanged += CheckEdit_Simplify_CheckedChanged;
+            checkEdit_EndCaps.CheckedChanged += CheckEdit_EndCaps_CheckedChanged;
             checkEdit_HeightIndependent.CheckedChanged += CheckEdit_HeightIndependent_CheckedChanged;
             checkEdit_CutBack.CheckedChanged += CheckEdit_CutBack_CheckedChanged;
 
@@ -70,8 +70,8 @@ namespace Pumpsim
             checkedEdit_SurfaceCheckVis.CheckedChanged += CheckEdit_SurfaceCheckVis_CheckedChanged;
 
             // Register event handlers for the "Apply", "Load Location" and "Load Global" buttons
-            button_Apply.Click += Button_Apply_Click_New;
-            button_LoadLocation.Click += Button_LoadLocation_Click_New;
+            button_Apply.Click += Button_Apply_Click;
+            button_LoadLocation.Click += Button_LoadLocation_Click;
             button_LoadGlobal.Click += Button_LoadGlobal_Click;
         } 
         #endregion
@@ -112,13 +112,13 @@ namespace Pumpsim
             switch (rdoGroup_TankDefaults.SelectedIndex)
             {
                 case 0:
-                    Method_DataInitialiseGlobal();
+                    DataInitialiseGlobal();
                     break;
                 case 2:
-                    Method_DataInitialiseLocationIso();
+                    DataInitialiseLocationIso();
                     break;
                 default:
-                    Method_DataInitialiseLocation();
+                    DataInitialiseLocation();
                     break;
             }
         }
@@ -178,13 +178,13 @@ namespace Pumpsim
             switch (rdoGroup_TankDefaults.SelectedIndex)
             {
                 case 0:
-                    Method_DataInitialiseGlobal();
+                    DataInitialiseGlobal();
                     break;
                 case 2:
-                    Method_DataInitialiseLocationIso();
+                    DataInitialiseLocationIso();
                     break;
                 default:
-                    Method_DataInitialiseLocation();
+                    DataInitialiseLocation();
                     break;
             }
         }
@@ -195,7 +195,7 @@ namespace Pumpsim
         /// Loads the global tank defaults. It selects index 0 in the tank defaults group and masks
         /// the controls before any value is written.
         /// </summary>
-        private void Method_DataInitialiseGlobal()
+        private void DataInitialiseGlobal()
         {
             // change radio selection
             rdoGroup_TankDefaults.SelectedIndex = 0;
@@ -245,9 +245,9 @@ namespace Pumpsim
         #region Parse location data 
         /// <summary>
         /// Loads the isometric settings and selects index 2 in the tank defaults group. Apart from
-        /// that radio index, it writes the same values as Method_DataInitialiseLocation.
+        /// that radio index, it writes the same values as DataInitialiseLocation.
         /// </summary>
-        private void Method_DataInitialiseLocationIso()
+        private void DataInitialiseLocationIso()
         {
             // change selected radio option
             rdoGroup_TankDefaults.SelectedIndex = 2;
@@ -303,7 +303,7 @@ namespace Pumpsim
         /// Loads the isometric settings under the location option, selecting index 1 in the tank
         /// defaults group.
         /// </summary>
-        private void Method_DataInitialiseLocation()
+        private void DataInitialiseLocation()
         {
             // change selected radio option
             rdoGroup_TankDefaults.SelectedIndex = 1;
@@ -511,19 +511,19 @@ namespace Pumpsim
         #region Event handlers
 
         /// <summary>
-        /// ParseLocationData runs first. Method_DataInitialiseLocation then overwrites most of its
+        /// ParseLocationData runs first. DataInitialiseLocation then overwrites most of its
         /// values, including the diameter, which ends at 1.5. Only the results offsets, the tab
         /// enabled state and the sync flag set by the parse remain.
         /// </summary>
-        private void Button_LoadLocation_Click_New(object sender, EventArgs e)
+        private void Button_LoadLocation_Click(object sender, EventArgs e)
         // Start of event handler for the "Load Location" button (iso version)
         {
             ParseLocationData(IsometricProperties.Default);
-            Method_DataInitialiseLocation();
+            DataInitialiseLocation();
             // All three location selectors take the same pillar index from the isometric settings.
-            locationMinus1.SelectedIndex = IsometricProperties.Default.LocationPillarSelected;
-            locationMinus2.SelectedIndex = IsometricProperties.Default.LocationPillarSelected;
-            locationMinus3.SelectedIndex = IsometricProperties.Default.LocationPillarSelected;
+            locationPillar1.SelectedIndex = IsometricProperties.Default.LocationPillarSelected;
+            locationPillar2.SelectedIndex = IsometricProperties.Default.LocationPillarSelected;
+            locationPillar3.SelectedIndex = IsometricProperties.Default.LocationPillarSelected;
 
             tableLayoutPanel2.Controls.SetChildIndex(PreHalf, 1);
             preSharp.Checked = true;
@@ -598,11 +598,11 @@ namespace Pumpsim
         }
 
         /// <summary>
-        /// Has the event handler signature but does the same work as Method_DataInitialiseGlobal.
+        /// Has the event handler signature but does the same work as DataInitialiseGlobal.
         /// It selects index 0, masks the controls and writes the global defaults, with the diameter
         /// written both first and last.
         /// </summary>
-        private void Method_DataInitialiseGlobalFromEvent(object sender, EventArgs e)
+        private void DataInitialiseGlobalFromEvent(object sender, EventArgs e)
             // Method for parsing data back into standard edit tank settings
         {
             // change radio selection
@@ -708,7 +708,7 @@ namespace Pumpsim
             comboEdit_Pipestyle.Items.AddRange(new object[] { "Solid", "Textured", "Wireframe" });
             comboEdit_Pipeface.Items.Clear();
             comboEdit_Pipeface.Items.AddRange(new object[] { 4, 6, 8, 12, 16, 24 });
-            foreach (ComboBox location in new[] { locationMinus1, locationMinus2, locationMinus3 })
+            foreach (ComboBox location in new[] { locationPillar1, locationPillar2, locationPillar3 })
             {
                 location.Items.Clear();
                 location.Items.AddRange(new object[] { "Pillar 1", "Pillar 2", "Pillar 3" });
@@ -760,9 +760,9 @@ namespace Pumpsim
 
         private void NumComboControl_Changed(object sender, EventArgs e) => MarkDirtyIfUserEdit(sender);
 
-        private void CheckEdit_Simplify_CheckedChanged_SPECIAL(object sender, EventArgs e) => MarkDirtyIfUserEdit(sender);
+        private void CheckEdit_Simplify_CheckedChanged(object sender, EventArgs e) => MarkDirtyIfUserEdit(sender);
 
-        private void CheckEdit_EndCaps_CheckedChanged_SPECIAL(object sender, EventArgs e) => MarkDirtyIfUserEdit(sender);
+        private void CheckEdit_EndCaps_CheckedChanged(object sender, EventArgs e) => MarkDirtyIfUserEdit(sender);
 
         private void CheckEdit_HeightIndependent_CheckedChanged(object sender, EventArgs e) => MarkDirtyIfUserEdit(sender);
 
@@ -770,7 +770,7 @@ namespace Pumpsim
 
         private void RadioGroup_TankType_SelectedIndexChanged(object sender, EventArgs e) => MarkDirtyIfUserEdit(sender);
 
-        private void Button_Apply_Click_New(object sender, EventArgs e)
+        private void Button_Apply_Click(object sender, EventArgs e)
         {
             ApplyChanges();
         }
