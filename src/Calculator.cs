@@ -60,18 +60,18 @@ namespace Pumpsim
 
         private void btnConvert_Click(object sender, EventArgs e)
         {
-            float result1 = 0, result2 = 0;
+            float diameter = 0, resistance = 0;
             // Text that fails to parse leaves the matching result label unchanged rather than
             // clearing it. Example: 10 gives 3.048.
-            if (float.TryParse(txtDiameter.Text, out result1))
-                lblDiameterResult.Text = (0.3048f * result1).ToString();
+            if (float.TryParse(txtDiameter.Text, out diameter))
+                lblDiameterResult.Text = (0.3048f * diameter).ToString();
 
-            if (float.TryParse(txtResistance.Text, out result2))
+            if (float.TryParse(txtResistance.Text, out resistance))
             {
                 // The parsed value is written back, so the box shows it in float's own formatting.
-                txtResistance.Text = result2.ToString();
+                txtResistance.Text = resistance.ToString();
                 // Example: 100 gives 18.9394.
-                lblResistanceResult.Text = (0.189394f * result2).ToString();
+                lblResistanceResult.Text = (0.189394f * resistance).ToString();
             }
         }
     }

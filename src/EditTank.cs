@@ -21,7 +21,7 @@ namespace Pumpsim
         {
             InitializeComponent();
 
-            // Added to call setup events for form buttons
+            // Sets up the change events of the controls and the buttons
             SetEventHandlers();
         }
 
