@@ -209,9 +209,8 @@ namespace Pumpsim
                 return;
             }
 
-            var presetIndex = this.cbxPreset.SelectedIndex;
             // The combo's position is passed as the device index to delete.
-            this.Toolkit.Model.DemandDevices.DeleteDevice(presetIndex);
+            this.Toolkit.Model.DemandDevices.DeleteDevice(this.cbxPreset.SelectedIndex);
             // After deletion, the selection falls back to device 0.
             this.DataInitialise(this.Toolkit.Model.DemandDevices.Select(d => d.ID).Take(1).ToList(), true);
             this.Toolkit.Model.Selections.Clear();

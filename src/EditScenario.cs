@@ -358,8 +358,7 @@ namespace Pumpsim
                 // scenario, and only when a conduit is filtered.
                 if (this.selectedMultipleScenario != 0 && this.filterForConduit != null)
                 {
-                    var id = this.filterForConduit.ID;
-                    this.Toolkit.Model.SettingsReporting.SetScenarioVolumeAndEvents(id, this.selectedMultipleScenario);
+                    this.Toolkit.Model.SettingsReporting.SetScenarioVolumeAndEvents(this.filterForConduit.ID, this.selectedMultipleScenario);
                 }
 
                 // Update to this scenario

@@ -253,8 +253,7 @@ namespace Pumpsim
         /// <param name="e">The event arguments.</param>
         private void Removing(object sender, EventArgs e)
         {
-            var index = this.cbxPreset.SelectedIndex;
-            this.Toolkit.Model.Valves.RemovePreset(index);
+            this.Toolkit.Model.Valves.RemovePreset(this.cbxPreset.SelectedIndex);
             // After removal, the selection falls back to valve 0.
             this.DataInitialise(new List<int> { this.Toolkit.Model.Valves[0].ID }, true);
             this.Toolkit.Model.Selections.Clear();
@@ -369,12 +368,9 @@ namespace Pumpsim
         /// <returns><c>true</c> if an empty row is found.</returns>
         private bool HasEmptyRow(int column)
         {
-            var valvePreset = this.SelectedPreset;
-            var empty = valvePreset.FindEmptyRow();
-
             // FindEmptyRow returns -1 when the preset has no empty row. The column argument is not
             // used.
-            return empty != -1;
+            return this.SelectedPreset.FindEmptyRow() != -1;
         }
     }
 }

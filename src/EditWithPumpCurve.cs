@@ -550,8 +550,7 @@ namespace Pumpsim
         /// <param name="pump"></param>
         private void UpdatePumpGraph(Pump pump)
         {
-            PumpCurve pumpCurve;
-            pumpCurve = linkedPumpCurve as PumpCurve;
+            PumpCurve pumpCurve = linkedPumpCurve as PumpCurve;
 
             // A null pump or a closed graph makes this call do nothing, so it is safe to call
             // whether or not the graph is showing.
@@ -810,15 +809,13 @@ namespace Pumpsim
         /// <param name="propertyText">The new preset name</param>
         private void RenameSelectedPreset(string propertyText)
         {
-            int selectedIndex = selectedPumpIndex;
             // An index of -1 means nothing is selected, and in that case the rename is ignored.
-            if (selectedIndex != -1)
+            if (selectedPumpIndex != -1)
             {
                 // The edited preset object is renamed in place and then reselected, so the combos
                 // are reloaded with the same instance still selected.
-                selectedPumpPreset = cmbPumps.Items[selectedIndex] as PumpPreset;
+                selectedPumpPreset = cmbPumps.Items[selectedPumpIndex] as PumpPreset;
                 selectedPumpPreset.Name = propertyText;
-                selectedPumpIndex = selectedIndex;
                 cmbPumps.SelectedItem = selectedPumpPreset;
                 ReloadPumpCombos(selectedPumpPreset);
             }

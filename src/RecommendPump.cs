@@ -58,16 +58,15 @@ namespace Pumpsim
 
         protected override void btnOK_Click(object sender, EventArgs e)
         {
-            var view = gridView1;
             // With no selection the method returns before DialogResult is set, so the dialog stays
             // open.
-            if (view == null || view.SelectedRowsCount <= 0) return;
-            int[] rows = view.GetSelectedRows();
+            if (gridView1 == null || gridView1.SelectedRowsCount <= 0) return;
+            int[] rows = gridView1.GetSelectedRows();
             // If several rows are selected, the last one that is a RecommendedPump becomes
             // SelectedPump.
             foreach (var rowIx in rows)
             {
-                var row = view.GetRow(rowIx);
+                var row = gridView1.GetRow(rowIx);
 
                 if (row is RecommendedPump pump)
                 {
@@ -110,8 +109,7 @@ namespace Pumpsim
 
         private void SetDataSource()
         {
-            List<RecommendedPump> source = GetPumpList();
-            gridView1.GridControl.DataSource = source;
+            gridView1.GridControl.DataSource = GetPumpList();
         }
 
         private List<RecommendedPump> GetPumpList()

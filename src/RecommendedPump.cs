@@ -40,8 +40,7 @@ namespace Pumpsim
             Efficiency = 100 / (float)NumberOfPumps;
             // Speed percentage comes from the shared calculation for this preset and config at the
             // requested flow and pressure.
-            Pumpsim.PumpCalculations speedRecommendationsFromCalcs = PumpsimSupport.GetPumpCalculationResults(PumpPreset, Config, targetFlow, targetPressure);
-            Percentage = speedRecommendationsFromCalcs.PumpPercentageFromEnd;
+            Percentage = PumpsimSupport.GetPumpCalculationResults(PumpPreset, Config, targetFlow, targetPressure).PumpPercentageFromEnd;
 
         }
     }

@@ -265,7 +265,7 @@ namespace Pumpsim
             ChillerY.SetFeatureProperty("Y");
             ChillerZ.SetFeatureProperty("Z");
 
-            HFInvertD.SetFeatureProperty("IDB"); ;
+            HFInvertD.SetFeatureProperty("IDB");
             ratio.SetFeatureProperty("useFtHead");
             heatExchange.SetFeatureProperty("HeatExchanger");
             exchangePower.SetFeatureProperty("Power");
