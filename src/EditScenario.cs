@@ -110,7 +110,7 @@ namespace Pumpsim
             this.BindScenarios();
 
             // Load values into scenario column
-            var ds = this.Toolkit.Model.Scenarios;
+            var scenarios = this.Toolkit.Model.Scenarios;
             // This remembers the model's current scenario. The filter checkbox and the reporting
             // handler use it, and 0 stands for the base case.
             this.selectedMultipleScenario = this.Toolkit.Model.CurrentScenarioIndex;
@@ -118,31 +118,31 @@ namespace Pumpsim
 
             // When the model has no scenarios, the grid rows, names and fonts are left exactly as
             // they were.
-            if (ds.Count > 0)
+            if (scenarios.Count > 0)
             {
                 this.dgvDynamicEvents.ClearSelection();
                 // Rows are trimmed and then padded until row i lines up with scenario i.
-                while (this.dgvDynamicEvents.Rows.Count > ds.Count)
+                while (this.dgvDynamicEvents.Rows.Count > scenarios.Count)
                 {
                     this.dgvDynamicEvents.Rows.RemoveAt(this.dgvDynamicEvents.Rows.Count - 1);
                 }
 
-                while (this.dgvDynamicEvents.Rows.Count < ds.Count)
+                while (this.dgvDynamicEvents.Rows.Count < scenarios.Count)
                 {
                     this.dgvDynamicEvents.Rows.Add();
                 }
 
-                for (var i = 0; i < ds.Count; i++)
+                for (var i = 0; i < scenarios.Count; i++)
                 {
                     // Row 0 is always the base case. Any other row i is labelled with i - 1, so
                     // row 3 reads "Scenario 2".
-                    var v = (i == 0) ? "BASE CASE" : "Scenario " + (i - 1);
+                    var label = (i == 0) ? "BASE CASE" : "Scenario " + (i - 1);
                     if (this.Toolkit.Model.Scenarios[i].ScenarioName != string.Empty)
                     {
-                        v += " (" + this.Toolkit.Model.Scenarios[i].ScenarioName + ")";
+                        label += " (" + this.Toolkit.Model.Scenarios[i].ScenarioName + ")";
                     }
 
-                    this.dgvDynamicEvents.Rows[i].Cells["ScenarioColumn"].Value = v;
+                    this.dgvDynamicEvents.Rows[i].Cells["ScenarioColumn"].Value = label;
                 }
 
                 // The reporting graph is only built here when no scenario data exists yet. A dummy
@@ -591,8 +591,8 @@ namespace Pumpsim
         {
             // The lookup matches the index against the combo items and uses the position found as
             // an index into the model's conduit list.
-            int id = this.cbb_ConduitScenario.Items.IndexOf(index);
-            return this.Toolkit.Model.Conduits.Conduits[id];
+            int position = this.cbb_ConduitScenario.Items.IndexOf(index);
+            return this.Toolkit.Model.Conduits.Conduits[position];
         }
 
         /// <summary>

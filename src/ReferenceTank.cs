@@ -374,16 +374,16 @@ namespace Pumpsim
             if (curveFitSeries.Points.Count <= 0)
                 return Task.FromResult(0);
 
-            int i = 0;
+            int hidden = 0;
             foreach (SeriesPoint point in curveFitSeries.Points)
             {
                 if (!point.Tag.ToString().ToLower().Contains("curvepoint"))
                 {
                     point.Empty = true;
-                    i++;
+                    hidden++;
                 }
             }
-            return Task.FromResult(i);
+            return Task.FromResult(hidden);
         }
 
         /// <summary>
