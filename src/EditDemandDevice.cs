@@ -79,12 +79,12 @@ namespace Pumpsim
 
             this.BindCommonFields(device);
 
-            this.txtCoefficientOfDischarge.Bind(device, e => e.CofficientOfDischarge);
-            this.txtMaxFlow.Bind(device, e => e.MaxFlow);
+            this.txtCoefficientOfDischarge.Bind(device, d => d.CofficientOfDischarge);
+            this.txtMaxFlow.Bind(device, d => d.MaxFlow);
             this.txtAirOrificeDiameter.Bind(device, d => d.AirOrificeDiameter);
             this.txtWaterOrificeDiameter.Bind(device, d => d.WaterOrificeDiameter);
-            this.chkDebrisFilterAir.Bind(device, s => s.DebrisFilterAirOn);
-            this.chkDebrisFilterWater.Bind(device, p => p.DebrisFilterWaterOn);
+            this.chkDebrisFilterAir.Bind(device, d => d.DebrisFilterAirOn);
+            this.chkDebrisFilterWater.Bind(device, d => d.DebrisFilterWaterOn);
             this.txtDebrisFilterAreaAir.Bind(device, d => d.DebrisFilterAreaAir);
             this.txtDebrisFilterAreaWater.Bind(device, d => d.DebrisFilterAreaWater);
 

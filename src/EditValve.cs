@@ -130,15 +130,15 @@ namespace Pumpsim
 
             this.BindCommonFields(valve);
 
-            this.txtMinLossCoeff.Bind(valve, n => n.MinLossCoeff);
-            this.txtMaxLossCoeff.Bind(valve, p => p.MaxLossCoeff);
-            this.txtFullyOpenFraction.Bind(valve, n => n.FullyOpenFraction);
-            this.txtFullyShutFraction.Bind(valve, p => p.FullyShutFraction);
-            this.txtArea.Bind(valve, p => p.Area);
-            this.txtDiameter.Bind(valve, n => n.Diameter);
-            this.txtDynamicTime.Bind(valve, p => p.DynamicTime);
+            this.txtMinLossCoeff.Bind(valve, v => v.MinLossCoeff);
+            this.txtMaxLossCoeff.Bind(valve, v => v.MaxLossCoeff);
+            this.txtFullyOpenFraction.Bind(valve, v => v.FullyOpenFraction);
+            this.txtFullyShutFraction.Bind(valve, v => v.FullyShutFraction);
+            this.txtArea.Bind(valve, v => v.Area);
+            this.txtDiameter.Bind(valve, v => v.Diameter);
+            this.txtDynamicTime.Bind(valve, v => v.DynamicTime);
 
-            this.cbxOpenShutFunc.Bind(valve, p => p.OpenShutFunc);
+            this.cbxOpenShutFunc.Bind(valve, v => v.OpenShutFunc);
 
             this.SelectedObjectIsDirty = false;
         }
@@ -271,13 +271,13 @@ namespace Pumpsim
             this.BindPreset(this.SelectedPreset);
             // Only the fraction, size, time and function fields are rebound here. The loss
             // coefficients and common fields are not.
-            this.txtFullyShutFraction.Bind(this.SelectedObject as Valve, n => n.FullyShutFraction);
-            this.txtFullyOpenFraction.Bind(this.SelectedObject as Valve, p => p.FullyOpenFraction);
-            this.txtArea.Bind(this.SelectedObject as Valve, n => n.Area);
-            this.txtDiameter.Bind(this.SelectedObject as Valve, p => p.Diameter);
-            this.txtDynamicTime.Bind(this.SelectedObject as Valve, p => p.DynamicTime);
+            this.txtFullyShutFraction.Bind(this.SelectedObject as Valve, v => v.FullyShutFraction);
+            this.txtFullyOpenFraction.Bind(this.SelectedObject as Valve, v => v.FullyOpenFraction);
+            this.txtArea.Bind(this.SelectedObject as Valve, v => v.Area);
+            this.txtDiameter.Bind(this.SelectedObject as Valve, v => v.Diameter);
+            this.txtDynamicTime.Bind(this.SelectedObject as Valve, v => v.DynamicTime);
 
-            this.cbxOpenShutFunc.Bind(this.SelectedObject as Valve, p => p.OpenShutFunc);
+            this.cbxOpenShutFunc.Bind(this.SelectedObject as Valve, v => v.OpenShutFunc);
         }
 
         /// <summary>
