@@ -137,9 +137,9 @@ namespace Pumpsim
                     // Row 0 is always the base case. Any other row i is labelled with i - 1, so
                     // row 3 reads "Scenario 2".
                     var label = (i == 0) ? "BASE CASE" : "Scenario " + (i - 1);
-                    if (this.Toolkit.Model.Scenarios[i].ScenarioName != string.Empty)
+                    if (scenarios[i].ScenarioName != string.Empty)
                     {
-                        label += " (" + this.Toolkit.Model.Scenarios[i].ScenarioName + ")";
+                        label += " (" + scenarios[i].ScenarioName + ")";
                     }
 
                     this.dgvDynamicEvents.Rows[i].Cells["ScenarioColumn"].Value = label;
